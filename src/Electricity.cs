@@ -548,9 +548,7 @@ namespace WELNOVIA
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    // ch1stage is overwritten with 1 right after being set to 10, so 1 is the
-                    // value left in place.
-                    Form1.f1.ch1stage = 1;
+                    Form1.f1.ch1_1step = 1;
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
@@ -559,7 +557,7 @@ namespace WELNOVIA
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    Form1.f1.ch2stage = 1;
+                    Form1.f1.ch1_2step = 1;
                     Form1.f1.ch2readpara = true;
                     break;
                 case 2:
@@ -579,7 +577,7 @@ namespace WELNOVIA
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    Form1.f1.ch1stage = 1;
+                    Form1.f1.ch1_1step = 1;
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
@@ -588,7 +586,7 @@ namespace WELNOVIA
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    Form1.f1.ch2stage = 1;
+                    Form1.f1.ch1_2step = 1;
                     Form1.f1.ch2readpara = true;
                     break;
             }

@@ -1,6 +1,5 @@
 using HslCommunication;
 using HslCommunication.ModBus;
-using NetWorkHelper;
 using Newtonsoft.Json;
 using System;
 using System.Diagnostics;
@@ -390,10 +389,16 @@ namespace WELNOVIA
                     DateNG dateNG = new DateNG();
                     OpenForm(dateNG);
                 }
-                // Only CH1 totals, pass and fail counts are cleared. CH1ErrorNum and all CH2
-                // counts are kept.
+                // The shown totals come from the [JS] sums of both channels, so those are cleared
+                // with the CH1 counts. CH1ErrorNum is kept.
                 if (itemText == "清除产能")//可见
                 {
+                    CH1Sum = CH2Sum = CH1PASS = CH2PASS = 0;
+                    ConfigINI js = new ConfigINI("Model", machine);
+                    js.IniWriteValue("JS", "CH1Sum", "0");
+                    js.IniWriteValue("JS", "CH2Sum", "0");
+                    js.IniWriteValue("JS", "CH1PASS", "0");
+                    js.IniWriteValue("JS", "CH2PASS", "0");
                     CH1ProductNumber.Text = "0";
                     CH1PassNumber.Text = "0";
                     CH1FailNumber.Text = "0";
@@ -1009,10 +1014,11 @@ namespace WELNOVIA
         }
         private void UserClear_Tick(object sender, EventArgs e)
         {
-            // On each tick, the 厂商 role text is dropped back to 操作员. Other roles are left as they
+            // On each tick, the 厂商 role is dropped back to 操作员. Other roles are left as they
             // are.
             if (f1.Admin.Text == "厂商")
             {
+                Characters = "操作员";
                 Admin.Text = "操作员";
             }
 

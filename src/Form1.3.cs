@@ -37,7 +37,7 @@ namespace WELNOVIA
 
             var iniHelper = new ConfigINI("Model", path);
             #region 8点和20点时清除当班数值
-            // Day shift reset clears hours 8 to 20 before the switch below, so a unit counted at
+            // Day shift reset clears hours 8 to 19 before the switch below, so a unit counted at
             // 08:00 lands in a freshly zeroed uph8 and leaves it at 1.
             if (now == "08:00")
             {
@@ -76,11 +76,8 @@ namespace WELNOVIA
 
                 UPH19 = 0;
                 iniHelper.IniWriteValue("UPH", "uph19", UPH19.ToString());
-
-                UPH20 = 0;
-                iniHelper.IniWriteValue("UPH", "uph20", UPH20.ToString());
             }
-            // Night shift reset clears hours 20 to 24 and 0 to 7. uph20 is cleared by both resets.
+            // Night shift reset clears hours 20 to 24 and 0 to 7.
             if (now == "20:00")
             {
                 UPH20 = 0;

@@ -2,13 +2,7 @@ using EasyModbus;
 using HslCommunication.ModBus;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using P_Global;
-using WELNOVIA.Codes;
-using WELNOVIA.model;
-using WELNOVIA.Modebus;
 using WELNOVIA.Net;
-using WELNOVIA.Network;
-using WELNOVIA.User;
 using Spire.Xls;
 using Sunny.UI;
 using System;
@@ -298,6 +292,7 @@ namespace WELNOVIA
                                     {
                                         // 表示该使能信号位
                                         ch1_1step = 4;// 发送一次清零使能信号位
+                                        CHXProBarFlag[1] = 0;
                                         CH1progressBar.Value = CH1progressBar.Maximum;// 将进度条充满
                                     }
                                 }
@@ -339,7 +334,6 @@ namespace WELNOVIA
                             if (sd_text1.Length > 8 && sd_text1.Substring(6, 2) == "00")
                             {
                                 CH1CleaarCode = "1";// 机台信号状态，表示仪表已经收到信号了
-                                CH1Code.Text = "";
                                 // The scanned code goes into the first of the two slots that is
                                 // still empty.
                                 if (CH1codeKu == "")
@@ -423,7 +417,7 @@ namespace WELNOVIA
 
                                             AddGhMES_CheckOut(1);
 
-                                            CreateFile(1, true);
+                                            CreateFile(1, false);
 
                                             AddCSV(1, false);
                                         }
@@ -489,6 +483,7 @@ namespace WELNOVIA
                                 }
                                 // Runs for every 00 reply in stage 5, even after the result is
                                 // recorded, so the channel always returns to standby polling.
+                                CH1Code.Text = "";
                                 MesCh1Code = "";
                                 CH1IsRun.Interval = 500;
                                 CH1IsRun.Start();
@@ -728,7 +723,7 @@ namespace WELNOVIA
                                         //CH2结束时间
                                         CH2testend = DateTime.Now.Ticks;
                                         //测试结束时间
-                                        CH2endtimestamp = DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
+                                        CH2endtimestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
                                         TimeSpan st = new TimeSpan(CH2teststart);
                                         TimeSpan et = new TimeSpan(CH2testend);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using SunnyUI;
 using EasyModbus;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,11 +91,6 @@ namespace WELNOVIA
         public static void Constop()
         {
      
-            // This builds a new local client that shadows the static one. The disconnect acts on
-            // this new object, and the shared static connection is not touched.
-            ModbusClient modbusClient = new ModbusClient();
-            modbusClient.IPAddress = "192.168.1.88";
-            modbusClient.Port = 502;
             modbusClient.Disconnect();
         }
 
@@ -524,10 +518,10 @@ namespace WELNOVIA
             try
             {
 
-                // This reads entry 888 - 800 = 88 of the coil snapshot. That is coil 88 of the
-                // block ReadPlc reads from address 0. If ReadPlc has not run yet, every entry is
-                // false, so no barcode is read.
-                if (data[HC设备通讯信号 - 800])
+                // This reads entry 888 of the coil snapshot, the heartbeat coil of the block
+                // ReadPlc reads from address 0. If ReadPlc has not run yet, every entry is false,
+                // so no barcode is read.
+                if (data[HC设备通讯信号])
                 {
                     if (modbusClient.Connected)
                     {
@@ -594,7 +588,7 @@ namespace WELNOVIA
             {
 
 
-                if (data[HC设备通讯信号 - 800])
+                if (data[HC设备通讯信号])
                 {
                     if (modbusClient.Connected)
                     {
@@ -648,7 +642,7 @@ namespace WELNOVIA
             {
 
 
-                if (data[HC设备通讯信号 - 800])
+                if (data[HC设备通讯信号])
                 {
                     if (modbusClient.Connected)
                     {

@@ -1291,11 +1291,11 @@ namespace WELNOVIA
         }
 
         /// <summary>
-        /// Clears M3111, the same coil WriteCH2BeeOpen and WriteCH2BeeClose use for the CH2 buzzer.
+        /// Clears M3011, the reset coil that WriteMachineReset sets.
         /// </summary>
         public void 复位False()
         {
-            melsecFx.Write("M3111",false);
+            melsecFx.Write("M3011",false);
         }
         /// <summary>
         /// 机台启动
@@ -1405,7 +1405,6 @@ namespace WELNOVIA
         }
         public void WriteCH2BeeOpen()
         {
-            // M3111 is also cleared by 复位False, which switches the CH2 buzzer off.
             melsecFx.Write("M3111", true);
         }
         /// <summary>

@@ -81,6 +81,10 @@ namespace WELNOVIA
             return data;
         }
 
+        // PLACEHOLDER (issue 3 replaces these): reply parsers.
+        public Model.CH_PARAMS ReadParams(string hex) => throw new NotImplementedException();
+        public Model.LeakResult ReadLeak(string hex) => throw new NotImplementedException();
+
         /// <summary>
         /// byte数组转16进制字符串
         /// </summary>

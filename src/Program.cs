@@ -1,4 +1,3 @@
-using WELNOVIA.Setup;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
@@ -124,7 +123,7 @@ namespace WELNOVIA
             }
             if (CH == 2)
             {
-                str1 = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", CH2Code.Text, "测试压力", CH2LeakPress.Text, PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, LeakUnit.Text, " \n");
+                str1 = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", CH2Code.Text, "测试压力", CH2LeakPress.Text, CH2PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, CH2LeakUnit.Text, " \n");
             }
             // The "/" after a path ending in "\" still gives a valid Windows path. The file name
             // is the date, for example "2024-03-05.txt".
@@ -336,6 +335,10 @@ namespace WELNOVIA
                 if (CH == 2)
                 {
                     streamWriter1.Write(string.Concat(str3, ",\t", Form1.MesCh2Code, ","));
+                    streamWriter1.Write(ch2params.FullTime + "s,");
+                    streamWriter1.Write(ch2params.BalanTime + "s,");
+                    streamWriter1.Write(ch2params.TestTime1 + "s,");
+                    streamWriter1.Write(ch2params.ExhaustTime + "s,");
                     streamWriter1.Write(CH2LeakPress.Text + ch2params.PUnit + ",");
                     streamWriter1.Write(CH2SmallLeak.Text + ch2params.LUnit + ",");
                     streamWriter1.Write(CH2Tlight.Text + "\n");
@@ -434,15 +437,7 @@ namespace WELNOVIA
                     streamWriter1.Write(ch2params.BalanTime + "s,");
                     streamWriter1.Write(ch2params.TestTime1 + "s,");
                     streamWriter1.Write(ch2params.ExhaustTime + "s,");
-                    streamWriter1.Write((ch2params.FPtoplimit + ch2params.PUnit) + ",");
-                    streamWriter1.Write((ch2params.FPlowlimit + ch2params.PUnit) + ",");
-                    streamWriter1.Write(ch2params.BalanPreMax + "Pa,");
-                    streamWriter1.Write(ch2params.BalanPreMin + "Pa,");
-                    streamWriter1.Write((ch2params.Leaktoplimit + ch2params.LUnit) + ",");
-                    streamWriter1.Write((ch2params.Leaklowlimit + ch2params.LUnit) + ",");
-                    streamWriter1.Write(CH2Tlight.Text + ",");
                     streamWriter1.Write(CH2LeakPress.Text + ch2params.PUnit + ",");
-                    streamWriter1.Write(CH2BigLeak.Text + ",");
                     streamWriter1.Write(CH2SmallLeak.Text + ch2params.LUnit + ",");
                     streamWriter1.Write(CH2Tlight.Text + "\n");
                 }
