@@ -34,6 +34,7 @@ namespace WELNOVIA.Tests
                 Assert.True(f.DayTime.Enabled && f.yiqichonglian.Enabled && f.timer1.Enabled
                     && f.ClearLog.Enabled && f.ClearMesData.Enabled && f.PLCSignal.Enabled);
                 Assert.True(Station.Pump(() => f.Now.Text != "00:00:00", 2000));
+                Assert.Empty(station.Messages);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -20,6 +21,11 @@ namespace WELNOVIA.Tests
         public readonly string Dir;
         public readonly Form1 Form;
         private readonly string previousDir = Environment.CurrentDirectory;
+        private readonly System.Windows.Forms.Timer answering = new System.Windows.Forms.Timer { Interval = 50 };
+
+        /// <summary>Texts of the message boxes shown so far; each one is answered with Answer.</summary>
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
 
         public Station(Action<string> prepare = null)
         {
@@ -27,6 +33,8 @@ namespace WELNOVIA.Tests
             Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config"), Path.Combine(Dir, "Config"));
             Environment.CurrentDirectory = Dir;
             prepare?.Invoke(Dir);
+            answering.Tick += (s, e) => AnswerMessageBoxes();
+            answering.Start();
             Form = new Form1();
             Form.Show();
             Pump(() => false, 200);
@@ -65,8 +73,19 @@ namespace WELNOVIA.Tests
             return method.Invoke(Form, args);
         }
 
+        private void AnswerMessageBoxes()
+        {
+            foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+            {
+                Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                box.DialogResult = Answer;
+                box.Close();
+            }
+        }
+
         public void Dispose()
         {
+            answering.Dispose();
             foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
             {
                 open.Dispose();
