@@ -7,7 +7,7 @@ dotnet build WELNOVIA.slnx -v q -nologo
 export MONO_IOMAP=all
 mono stubs/Bench/bin/Debug/net48/Bench.exe "$@" &
 bench=$!
-trap 'kill $bench' EXIT
+trap 'kill $bench 2>/dev/null' EXIT INT TERM
 sleep 1
 cd src/bin/Debug/net48
 mono WELNOVIA.exe
