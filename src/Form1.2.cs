@@ -860,6 +860,7 @@ namespace WELNOVIA
                     this.Invoke(new Action(() =>
                     {
                         string s = comm.ByteToHexStr(buff);
+                        WritePLCPress(s);
                         PressPort.DiscardInBuffer();//清除缓存
                     }));
                 }

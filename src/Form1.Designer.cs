@@ -2000,6 +2000,7 @@ namespace WELNOVIA
             // PLCSignal
             // 
             this.PLCSignal.Interval = 1000;
+            this.PLCSignal.Tick += new System.EventHandler(this.PLCSignal_Tick);
             // 
             // DayTime
             // 
