@@ -112,6 +112,15 @@ namespace WELNOVIA
             ch2client = new TesterClient(2);
             ch1client.btnConnect("2000", ch1ipaddress, "9999");
             ch2client.btnConnect("2000", ch2ipaddress, "9999");
+            try
+            {
+                // HC PLC (Modbus TCP) 连接，label10 等读写共用 HCPLC.modbusClient
+                new HCPLC().HCPLC_IsCon();
+            }
+            catch (Exception ex)
+            {
+                ShowMessage("HC PLC:" + ex.Message, 2);
+            }
             DayTime.Start();
             yiqichonglian.Start();
             timer1.Start();
