@@ -45,7 +45,11 @@ namespace WELNOVIA.Tests
                 save.Path = Path.Combine(st.Dir, "out");
                 string folder = Path.Combine(save.Path, "CH" + ch);
                 string txt = Path.Combine(folder, DateTime.Today.ToString("yyyy-MM-dd") + ".txt");
-                Func<int> lines = () => File.Exists(txt) ? Regex.Matches(File.ReadAllText(txt), "CH" + ch + " 时间").Count : 0;
+                Func<int> lines = () =>
+                {
+                    try { return File.Exists(txt) ? Regex.Matches(File.ReadAllText(txt), "CH" + ch + " 时间").Count : 0; }
+                    catch (IOException) { return 0; } // still being written
+                };
 
                 Finish(st, ch, "A001", "OK", "100.5", "0.3");
                 Assert.True(Station.Pump(() => lines() == 1, 10000));

@@ -147,6 +147,7 @@ namespace WELNOVIA.Tests
             {
                 TextWriter console = Console.Out;
                 var output = new StringWriter();
+                HCPLC.modbusClient.Disconnect(); // Load may have reached a bench on 127.0.0.1:502
                 HCPLC.modbusClient.IPAddress = ip;
                 HCPLC.modbusClient.Port = server.Port;
                 try
