@@ -118,6 +118,10 @@ namespace WELNOVIA
             ClearLog.Start();
             ClearMesData.Start();
             PLCSignal.Start();
+            if (save.ChkMES)
+            {
+                WL.Start();
+            }
         }
 
         /// <summary>

@@ -203,6 +203,11 @@ namespace WELNOVIA
             {
                 save.ChkMES_CheckPass = Convert.ToBoolean(ChkMES_CheckPass);
             }
+            string txt = configINI.IniReadValue("Save", "txt");
+            if (!string.IsNullOrEmpty(txt))
+            {
+                save.TXT = Convert.ToBoolean(txt);
+            }
             string csv = configINI.IniReadValue("Save", "csv");
             if (!string.IsNullOrEmpty(csv))
             {
