@@ -127,6 +127,7 @@ namespace WELNOVIA.Tests
             using (var st = Online(prefix))
             {
                 Assert.True(st.Form.WL.Enabled);
+                st.Form.ChkINMsg.Text = "";
                 st.Form.WL.Interval = 50;
                 Assert.True(Station.Pump(() => st.Form.ChkINMsg.Text != "", 3000));
                 Assert.Contains("设备EQ7状态[等待]已记录，第1次上报", st.Form.ChkINMsg.Text);
@@ -168,6 +169,7 @@ namespace WELNOVIA.Tests
                 st.Form.CH1Tlight.Text = "OK";
                 st.Form.CH1LeakPress.Text = press;
                 st.Form.CH1SmallLeak.Text = "1.2";
+                st.Form.ChkINMsg.Text = "";
                 st.Call("AddMES_CheckPass", 1);
                 Assert.Equal(status, st.Form.CH1MESStatus.Text);
                 Assert.Equal(message, st.Form.ChkINMsg.Text);
