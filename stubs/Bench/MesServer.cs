@@ -76,9 +76,9 @@ namespace Bench
                             reply = Answer(JObject.Parse(body));
                         }
                     }
-                    catch (JsonException ex)
+                    catch (Exception ex) when (ex is JsonException || ex is ArgumentException || ex is InvalidCastException)
                     {
-                        reply = Reply("NG", "请求不是有效的JSON: " + ex.Message);
+                        reply = Reply("NG", "请求格式错误: " + ex.Message);
                     }
                     Console.WriteLine("MES " + context.Request.Url.AbsolutePath + " " + body + " -> " + reply);
                     byte[] bytes = Encoding.UTF8.GetBytes(reply);
