@@ -23,6 +23,8 @@ namespace WELNOVIA
             this.ReadParam = new System.Windows.Forms.Timer(this.components);
             this.PressDiffCali = new System.Windows.Forms.Timer(this.components);
             this.PressCali = new System.Windows.Forms.Timer(this.components);
+            this.PressureCalibration = new Sunny.UI.UISymbolButton();
+            this.PressDiffCalibration = new Sunny.UI.UISymbolButton();
             this.tabPage3 = new System.Windows.Forms.TabPage();
             this.radioButton2 = new System.Windows.Forms.RadioButton();
             this.radioButton1 = new System.Windows.Forms.RadioButton();
@@ -134,6 +136,14 @@ namespace WELNOVIA
             // 
             this.ReadParam.Tick += new System.EventHandler(this.ReadParam_Tick);
             // 
+            // PressDiffCali
+            // 
+            this.PressDiffCali.Tick += new System.EventHandler(this.PressDiffCali_Tick);
+            // 
+            // PressCali
+            // 
+            this.PressCali.Tick += new System.EventHandler(this.PressCali_Tick);
+            // 
             // tabPage3
             // 
             this.tabPage3.BackColor = System.Drawing.Color.LightBlue;
@@ -143,11 +153,41 @@ namespace WELNOVIA
             this.tabPage3.Controls.Add(this.uiGroupBox1);
             this.tabPage3.Controls.Add(this.uiGroupBox13);
             this.tabPage3.Controls.Add(this.SendText);
+            this.tabPage3.Controls.Add(this.PressureCalibration);
+            this.tabPage3.Controls.Add(this.PressDiffCalibration);
             this.tabPage3.Location = new System.Drawing.Point(146, 0);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Size = new System.Drawing.Size(1418, 1131);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "仪器参数设置";
+            // 
+            // PressureCalibration
+            // 
+            this.PressureCalibration.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.PressureCalibration.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.PressureCalibration.Location = new System.Drawing.Point(745, 500);
+            this.PressureCalibration.MinimumSize = new System.Drawing.Size(1, 1);
+            this.PressureCalibration.Name = "PressureCalibration";
+            this.PressureCalibration.Size = new System.Drawing.Size(130, 35);
+            this.PressureCalibration.Style = Sunny.UI.UIStyle.Custom;
+            this.PressureCalibration.TabIndex = 250;
+            this.PressureCalibration.Text = "压力校准";
+            this.PressureCalibration.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.PressureCalibration.Click += new System.EventHandler(this.PressureCalibration_Click);
+            // 
+            // PressDiffCalibration
+            // 
+            this.PressDiffCalibration.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.PressDiffCalibration.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.PressDiffCalibration.Location = new System.Drawing.Point(885, 500);
+            this.PressDiffCalibration.MinimumSize = new System.Drawing.Size(1, 1);
+            this.PressDiffCalibration.Name = "PressDiffCalibration";
+            this.PressDiffCalibration.Size = new System.Drawing.Size(130, 35);
+            this.PressDiffCalibration.Style = Sunny.UI.UIStyle.Custom;
+            this.PressDiffCalibration.TabIndex = 251;
+            this.PressDiffCalibration.Text = "压差校准";
+            this.PressDiffCalibration.TipsFont = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.PressDiffCalibration.Click += new System.EventHandler(this.PressDiffCalibration_Click);
             // 
             // radioButton2
             // 
@@ -1493,5 +1533,7 @@ namespace WELNOVIA
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.RadioButton radioButton2;
         private System.Windows.Forms.RadioButton radioButton1;
+        private Sunny.UI.UISymbolButton PressureCalibration;
+        private Sunny.UI.UISymbolButton PressDiffCalibration;
     }
 }

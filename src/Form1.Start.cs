@@ -101,6 +101,7 @@ namespace WELNOVIA
             ReadDate();
             ReadSpotTime();
             WriteCH1ProductCount();
+            TestTime();
             ConfigINI ini = new ConfigINI("Model", machine);
             string ch1len = ini.IniReadValue("codeleng", "CH1codeleng");
             string ch2len = ini.IniReadValue("codeleng", "CH2codeleng");

@@ -207,6 +207,7 @@ namespace WELNOVIA
                                 ch1_1step = 2;//读取当前测试参数
                                 CH1Status.ForeColor = Color.Green;
                                 CH1Status.Text = "启动";
+                                DaoJiShi.Start();
                                 //计时启动
                                 CH1teststart = DateTime.Now.Ticks;
                                 CH1starttimestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

@@ -81,9 +81,72 @@ namespace WELNOVIA
             return data;
         }
 
-        // PLACEHOLDER (issue 3 replaces these): reply parsers.
-        public Model.CH_PARAMS ReadParams(string hex) => throw new NotImplementedException();
-        public Model.LeakResult ReadLeak(string hex) => throw new NotImplementedException();
+        /// <summary>
+        /// 仪器的单位序号对应的名称，顺序同测试参数界面的 PUnit/LUnit 列表。
+        /// </summary>
+        private static readonly string[] PressureUnits = { "Pa", "KPa", "MPa", "bar", "Psi", "kg/cm^2", "atm", "mmHg" };
+        private static readonly string[] LeakUnits = { "Pa", "KPa", "mbar", "sccm", "ccm3/s", "Pa/s" };
+
+        /// <summary>
+        /// 解析读取参数的回复 (自 0x03E8 读 29 个寄存器)：前 6 个字之后是 0x03EE 起的参数块，
+        /// 即 7 个时间字 (0.1 s)、7 个浮点数 (低字在前)、压力单位和泄漏单位的序号。
+        /// </summary>
+        public Model.CH_PARAMS ReadParams(string hex)
+        {
+            Model.CH_PARAMS p = new Model.CH_PARAMS();
+            p.FullTime = (Word(hex, 6) / 10.0).ToString();
+            p.BalanTime = (Word(hex, 7) / 10.0).ToString();
+            p.TestTime1 = (Word(hex, 8) / 10.0).ToString();
+            p.ExhaustTime = (Word(hex, 9) / 10.0).ToString();
+            p.RelieveDelay = (Word(hex, 10) / 10.0).ToString();
+            p.DelayTime1 = (Word(hex, 11) / 10.0).ToString();
+            p.DelayTime2 = (Word(hex, 12) / 10.0).ToString();
+            p.FPtoplimit = Float(hex, 13);
+            p.FPlowlimit = Float(hex, 15);
+            p.BalanPreMax = Float(hex, 17);
+            p.BalanPreMin = Float(hex, 19);
+            p.Leaktoplimit = Float(hex, 21);
+            p.Leaklowlimit = Float(hex, 23);
+            p.Evolume = Float(hex, 25);
+            p.PUnit_index = Word(hex, 27);
+            p.LUnit_index = Word(hex, 28);
+            p.PUnit = p.PUnit_index < PressureUnits.Length ? PressureUnits[p.PUnit_index] : "";
+            p.LUnit = p.LUnit_index < LeakUnits.Length ? LeakUnits[p.LUnit_index] : "";
+            p.progressBar_value = Word(hex, 6);
+            return p;
+        }
+
+        /// <summary>
+        /// 解析读取结果的回复 (自 0x040A 读 25 个寄存器)：字 1 为结果 (1 OK, 2 NG, 0 无)，
+        /// 字 2-3 测试压力，4-5 大漏，6-7 微漏。
+        /// </summary>
+        public Model.LeakResult ReadLeak(string hex)
+        {
+            Model.LeakResult r = new Model.LeakResult();
+            int result = Word(hex, 1);
+            r.Result = result == 1 ? "OK" : result == 2 ? "NG" : "";
+            r.LeakPressure = Float(hex, 2);
+            r.BigLeak = Float(hex, 4);
+            r.SmallLeak = Float(hex, 6);
+            return r;
+        }
+
+        /// <summary>
+        /// 回复中第 k 个寄存器 (数据从第 6 个字符开始，每个寄存器 4 个字符)。
+        /// </summary>
+        private static int Word(string hex, int k)
+        {
+            return Convert.ToInt32(hex.Substring(6 + 4 * k, 4), 16);
+        }
+
+        /// <summary>
+        /// 第 k、k+1 个寄存器组成的浮点数 (低字在前)，转为显示的文本。
+        /// </summary>
+        private static string Float(string hex, int k)
+        {
+            int bits = Word(hex, k + 1) << 16 | Word(hex, k);
+            return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0).ToString();
+        }
 
         /// <summary>
         /// byte数组转16进制字符串
