@@ -320,6 +320,7 @@ namespace WELNOVIA.Tests
                 Form1 f = st.Form;
                 f.ch1stage = stage;
                 f.ch1_1step = stage;
+                f.ChkINMsg.Text = "";
                 f.TCP_DataReceived(reply, 1);
                 Assert.Equal(stage, f.ch1stage);
                 Assert.Equal(stage, f.ch1_1step);
