@@ -17,18 +17,11 @@ namespace WELNOVIA.Tests
     /// </summary>
     public class ChannelTests
     {
-        private static readonly Random random = new Random();
-
-        private static string RandomIp()
-        {
-            return "127." + random.Next(1, 255) + "." + random.Next(256) + "." + random.Next(1, 255);
-        }
-
         private static LeakTester Tester(byte slave, double leak, out string ip)
         {
             while (true)
             {
-                ip = RandomIp();
+                ip = Station.RandomLoopback();
                 try
                 {
                     return LeakTester.Start(ip, 9999, slave, leak);
@@ -90,7 +83,7 @@ namespace WELNOVIA.Tests
             try
             {
                 using (LeakTester tester = Tester(1, leak, out ip))
-                using (var st = new Station(Settings(ip, RandomIp(), true)))
+                using (var st = new Station(Settings(ip, Station.RandomLoopback(), true)))
                 {
                     Form1 f = st.Form;
                     st.Get<Setup.Save>("save").TXT = true;
@@ -137,7 +130,7 @@ namespace WELNOVIA.Tests
         {
             string ip;
             using (LeakTester tester = Tester(2, 80, out ip))
-            using (var st = new Station(Settings(RandomIp(), ip, online)))
+            using (var st = new Station(Settings(Station.RandomLoopback(), ip, online)))
             {
                 Form1 f = st.Form;
                 Assert.True(Station.Pump(() => f.ch2client.IsConnect, 5000));
@@ -161,7 +154,7 @@ namespace WELNOVIA.Tests
         {
             string ip;
             using (LeakTester tester = Tester(1, 0, out ip))
-            using (var st = new Station(Settings(ip, RandomIp(), false)))
+            using (var st = new Station(Settings(ip, Station.RandomLoopback(), false)))
             {
                 Form1 f = st.Form;
                 Assert.True(Station.Pump(() => f.ch1client.IsConnect, 5000));
@@ -181,7 +174,7 @@ namespace WELNOVIA.Tests
         {
             string ip;
             using (LeakTester tester = Tester(1, 0, out ip))
-            using (var st = new Station(Settings(ip, RandomIp(), false)))
+            using (var st = new Station(Settings(ip, Station.RandomLoopback(), false)))
             {
                 Form1 f = st.Form;
                 Assert.True(Station.Pump(() => f.ch1client.IsConnect, 5000));
@@ -227,7 +220,7 @@ namespace WELNOVIA.Tests
         [Fact]
         public void Test_parameters_save_and_reload_sets_and_refuse_an_empty_field()
         {
-            using (var st = new Station(Settings(RandomIp(), RandomIp(), false)))
+            using (var st = new Station(Settings(Station.RandomLoopback(), Station.RandomLoopback(), false)))
             {
                 st.Form.Characters = "厂商";
                 Form e = Menu(st, "测试参数");
@@ -281,7 +274,7 @@ namespace WELNOVIA.Tests
         {
             string ip1, ip2;
             LeakTester first = Tester(1, 0, out ip1);
-            using (var st = new Station(Settings(ip1, RandomIp(), false)))
+            using (var st = new Station(Settings(ip1, Station.RandomLoopback(), false)))
             {
                 Form1 f = st.Form;
                 Assert.True(Station.Pump(() => f.ch1client.IsConnect, 5000));
@@ -315,7 +308,7 @@ namespace WELNOVIA.Tests
         [InlineData(3, "0103")]
         public void Short_replies_leave_the_channel_where_it_is(int stage, string reply)
         {
-            using (var st = new Station(Settings(RandomIp(), RandomIp(), false)))
+            using (var st = new Station(Settings(Station.RandomLoopback(), Station.RandomLoopback(), false)))
             {
                 Form1 f = st.Form;
                 f.ch1stage = stage;
@@ -332,7 +325,7 @@ namespace WELNOVIA.Tests
         [Fact]
         public void A_garbled_result_reply_is_shown_and_logged()
         {
-            using (var st = new Station(Settings(RandomIp(), RandomIp(), false)))
+            using (var st = new Station(Settings(Station.RandomLoopback(), Station.RandomLoopback(), false)))
             {
                 Form1 f = st.Form;
                 f.ch1stage = 3;

@@ -18,8 +18,7 @@ namespace WELNOVIA.Tests
         /// <summary>A free http prefix on a random loopback address (nothing listens there yet).</summary>
         private static string FreePrefix()
         {
-            var random = new Random();
-            var address = IPAddress.Parse("127." + random.Next(1, 255) + "." + random.Next(0, 255) + "." + random.Next(1, 255));
+            var address = IPAddress.Parse(Station.RandomLoopback());
             var probe = new TcpListener(address, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -140,8 +140,7 @@ namespace WELNOVIA.Tests
         [Fact]
         public void HC_PLC_coil_read_and_barcodes_through_registers_300_and_400()
         {
-            var random = new Random();
-            string ip = "127." + random.Next(1, 255) + "." + random.Next(0, 256) + "." + random.Next(2, 255);
+            string ip = Station.RandomLoopback();
             using (var st = new Station())
             using (var server = HcPlcServer.Start(ip, 0))
             {

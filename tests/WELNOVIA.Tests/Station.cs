@@ -42,6 +42,14 @@ namespace WELNOVIA.Tests
 
         public ConfigINI Ini => new ConfigINI("Model", "Model.ini");
 
+        private static readonly Random random = new Random();
+
+        /// <summary>A random loopback address, so servers of concurrent runs never collide.</summary>
+        public static string RandomLoopback()
+        {
+            return "127." + random.Next(1, 255) + "." + random.Next(256) + "." + random.Next(2, 255);
+        }
+
         /// <summary>Pumps the UI until the condition holds or the time is up; returns the condition.</summary>
         public static bool Pump(Func<bool> until, int timeoutMs)
         {
