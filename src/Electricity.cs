@@ -514,21 +514,19 @@ namespace WELNOVIA
         }
 
         /// <summary>
-        /// Stops polling on both channels. The calibration command is then sent 400 ms later by
-        /// PressCali_Tick.
+        /// Stops polling on the selected instrument's channel. The calibration command is then sent
+        /// 400 ms later by PressCali_Tick, which restarts it.
         /// </summary>
         private void PressureCalibration_Click(object sender, EventArgs e)
         {
-            Form1.f1.CH1IsRun.Stop();
-            Form1.f1.CH2IsRun.Stop();
+            (MachineNum.SelectedIndex == 0 ? Form1.f1.CH1IsRun : Form1.f1.CH2IsRun).Stop();
             PressCali.Interval = 400;
             PressCali.Start();
         }
 
         private void PressDiffCalibration_Click(object sender, EventArgs e)
         {
-            Form1.f1.CH1IsRun.Stop();
-            Form1.f1.CH2IsRun.Stop();
+            (MachineNum.SelectedIndex == 0 ? Form1.f1.CH1IsRun : Form1.f1.CH2IsRun).Stop();
             PressDiffCali.Interval = 400;
             PressDiffCali.Start();
         }

@@ -83,7 +83,7 @@ namespace WELNOVIA
         /// results, "CH1Spot" or "CH2Spot" when IsSpot is set. Any CH other than 1 goes to the CH2
         /// folder, but only 1 and 2 produce text; other values write an empty line.
         /// </summary>
-        public void AddTxT(int CH, bool IsSpot)
+        public void AddTxT(int CH, bool IsSpot, string code)
         {
             string str = DateTime.Now.ToString("yyyyMMdd");
             if (string.IsNullOrEmpty(save.Path))
@@ -119,11 +119,11 @@ namespace WELNOVIA
             string str1 = "";
             if (CH == 1)
             {
-                str1 = string.Concat("CH1 时间 ", DateTime.Now.ToString(), " 条形码 ", CH1Code.Text, "测试压力", CH1LeakPress.Text, PressureUnit.Text, "泄漏量", CH1SmallLeak.Text, LeakUnit.Text, " \n");
+                str1 = string.Concat("CH1 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH1LeakPress.Text, PressureUnit.Text, "泄漏量", CH1SmallLeak.Text, LeakUnit.Text, " \n");
             }
             if (CH == 2)
             {
-                str1 = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", CH2Code.Text, "测试压力", CH2LeakPress.Text, CH2PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, CH2LeakUnit.Text, " \n");
+                str1 = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH2LeakPress.Text, CH2PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, CH2LeakUnit.Text, " \n");
             }
             // The "/" after a path ending in "\" still gives a valid Windows path. The file name
             // is the date, for example "2024-03-05.txt".
@@ -147,7 +147,7 @@ namespace WELNOVIA
         /// same folders as the text log. Errors are reported and not rethrown, so CreateFile still
         /// goes on to the text log.
         /// </summary>
-        private void AddExcel(int CH, bool IsSpot)
+        private void AddExcel(int CH, bool IsSpot, string code)
         {
             try
             {
@@ -207,12 +207,12 @@ namespace WELNOVIA
 
                 if (CH == 1)
                 {
-                    row = new string[] { DateTime.Now.ToString(), CH1Code.Text, ch1params.FullTime + "s", ch1params.BalanTime + "s", ch1params.TestTime1 + "s", ch1params.ExhaustTime + "s", ch1params.FPtoplimit, ch1params.FPlowlimit, ch1params.BalanPreMax + "Pa", ch1params.BalanPreMin + "Pa", ch1params.Leaktoplimit + ch1params.LUnit, ch1params.Leaklowlimit + ch1params.LUnit, CH1Tlight.Text, CH1LeakPress.Text + ch1params.PUnit, CH1SmallLeak.Text+ ch1params.LUnit };
+                    row = new string[] { DateTime.Now.ToString(), code, ch1params.FullTime + "s", ch1params.BalanTime + "s", ch1params.TestTime1 + "s", ch1params.ExhaustTime + "s", ch1params.FPtoplimit, ch1params.FPlowlimit, ch1params.BalanPreMax + "Pa", ch1params.BalanPreMin + "Pa", ch1params.Leaktoplimit + ch1params.LUnit, ch1params.Leaklowlimit + ch1params.LUnit, CH1Tlight.Text, CH1LeakPress.Text + ch1params.PUnit, CH1SmallLeak.Text+ ch1params.LUnit };
 
                 }
                 if (CH == 2)
                 {
-                    row = new string[] { DateTime.Now.ToString(), CH2Code.Text, ch2params.FullTime + "s", ch2params.BalanTime + "s", ch2params.TestTime1 + "s", ch2params.ExhaustTime + "s", ch2params.FPtoplimit, ch2params.FPlowlimit, ch2params.BalanPreMax + "Pa", ch2params.BalanPreMin + "Pa", ch2params.Leaktoplimit + ch2params.LUnit, ch2params.Leaklowlimit + ch2params.LUnit, CH2Tlight.Text, CH2LeakPress.Text + ch2params.PUnit , CH2SmallLeak.Text + ch2params.LUnit};
+                    row = new string[] { DateTime.Now.ToString(), code, ch2params.FullTime + "s", ch2params.BalanTime + "s", ch2params.TestTime1 + "s", ch2params.ExhaustTime + "s", ch2params.FPtoplimit, ch2params.FPlowlimit, ch2params.BalanPreMax + "Pa", ch2params.BalanPreMin + "Pa", ch2params.Leaktoplimit + ch2params.LUnit, ch2params.Leaklowlimit + ch2params.LUnit, CH2Tlight.Text, CH2LeakPress.Text + ch2params.PUnit , CH2SmallLeak.Text + ch2params.LUnit};
                 }
                 // The used range of an empty sheet is still A1, so the count is 1 and the first
                 // record goes to row 2, below the headers. After one record the count is 2 and the
@@ -609,16 +609,17 @@ namespace WELNOVIA
         {
             try
             {
-               
+                // The barcode is taken now: the cycle clears the code box right after this call.
+                string code = CH == 1 ? CH1Code.Text : CH2Code.Text;
                 Task.Run(() =>
                 {
                     if (save.ChkExcel)
                     {
-                        AddExcel(CH, IsSpot);
+                        AddExcel(CH, IsSpot, code);
                     }
                     if(save.TXT)
                     {
-                        AddTxT(CH,IsSpot);
+                        AddTxT(CH,IsSpot, code);
                     }
                     if (save.ChkMES)
                     {
@@ -688,15 +689,14 @@ namespace WELNOVIA
             configINI.IniWriteValue("Code", "CH2Code", this.CH2Code.Text);
         }
         /// <summary>
-        /// Choosing No cancels the close and keeps the form open. Choosing Yes exits the whole
-        /// application.
+        /// Choosing No cancels the close and keeps the form open. Choosing Yes lets the main
+        /// window close, which ends Application.Run and so the whole application.
         /// </summary>
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (MessageBox.Show("将要关闭窗体，是否继续？", "询问", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 e.Cancel = false;
-                Application.Exit();
                 return;
             }
             e.Cancel = true;

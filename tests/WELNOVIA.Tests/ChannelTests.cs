@@ -261,10 +261,12 @@ namespace WELNOVIA.Tests
                 Click(e, "PressureCalibration_Click");
                 Assert.True(Station.Pump(() => tester1.Writes(5) == 1, 2000));
                 Assert.Equal(1, f.ch1_1step);
+                Assert.True(f.CH2IsRun.Enabled); // the other channel goes on polling
                 Assert.True(Station.Pump(() => f.CH1Tlight.Text == "OK", 8000));
                 Field<ComboBox>(e, "MachineNum").SelectedIndex = 1;
                 Click(e, "PressDiffCalibration_Click");
                 Assert.True(Station.Pump(() => tester2.Writes(6) == 1, 2000));
+                Assert.True(f.CH1IsRun.Enabled);
                 Assert.Equal(0, tester1.Writes(6));
             }
         }

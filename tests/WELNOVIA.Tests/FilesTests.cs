@@ -30,6 +30,7 @@ namespace WELNOVIA.Tests
             p.FPtoplimit = "110"; p.FPlowlimit = "90"; p.BalanPreMax = "50"; p.BalanPreMin = "-50";
             p.Leaktoplimit = "5"; p.Leaklowlimit = "0"; p.PUnit = "kPa"; p.LUnit = "Pa";
             st.Call("CreateFile", ch, false);
+            (ch == 1 ? f.CH1Code : f.CH2Code).Text = ""; // as the cycle does right after recording
         }
 
         [Theory]
@@ -68,6 +69,7 @@ namespace WELNOVIA.Tests
                     new[] { 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15 }.Select(c => Cell(sheet, 2, c)));
                 Assert.Equal(new[] { "A002", "NG", "99kPa", "7.25Pa" }, new[] { 2, 13, 14, 15 }.Select(c => Cell(sheet, 3, c)));
                 Assert.Equal(2, sheet.LastRowNum);
+                Assert.Contains("条形码 A001测试压力100.5", File.ReadAllText(txt));
                 Assert.Contains("条形码 A002测试压力99", File.ReadAllText(txt));
                 Assert.Empty(st.Messages);
             }

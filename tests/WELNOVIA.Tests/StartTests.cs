@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace WELNOVIA.Tests
@@ -35,6 +36,24 @@ namespace WELNOVIA.Tests
                     && f.ClearLog.Enabled && f.ClearMesData.Enabled && f.PLCSignal.Enabled);
                 Assert.True(Station.Pump(() => f.Now.Text != "00:00:00", 2000));
                 Assert.Empty(station.Messages);
+            }
+        }
+
+        [Theory]
+        [InlineData(DialogResult.Yes, true)]
+        [InlineData(DialogResult.No, false)]
+        public void Closing_the_window_asks_once(DialogResult answer, bool closed)
+        {
+            using (var station = new Station())
+            using (var refuseAgain = new Timer { Interval = 10 })
+            {
+                station.Answer = answer;
+                // A repeated question is answered 否, so it cannot come back forever.
+                refuseAgain.Tick += (s, e) => { if (station.Messages.Count > 0) station.Answer = DialogResult.No; };
+                refuseAgain.Start();
+                station.Form.Close();
+                Assert.Equal(new[] { "将要关闭窗体，是否继续？" }, station.Messages);
+                Assert.Equal(closed, station.Form.IsDisposed);
             }
         }
     }
