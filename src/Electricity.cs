@@ -235,13 +235,14 @@ namespace WELNOVIA
                         break;
                 }
                 // The buzzer frame follows 300 ms later. Only BeeSave_Tick re-enables BtnUpload on
-                // the normal path.
+                // the normal path; an error here re-enables it at once.
                 BeeSave.Interval = 300;
                 BeeSave.Start();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                BtnUpload.Enabled = true;
             }
         }
 

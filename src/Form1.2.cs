@@ -517,10 +517,12 @@ namespace WELNOVIA
             string inipath = f1.machine;
             ConfigINI ii = new ConfigINI("Model", inipath);
             // The counters are reloaded from the INI on every call, so the INI stays the running
-            // total. An empty or non-numeric value makes int.Parse throw before any file is read.
-            CeiNG1 = int.Parse(ii.IniReadValue("FuCei", "CeiNG1"));
-            CeiNG2 = int.Parse(ii.IniReadValue("FuCei", "CeiNG2"));
-            CeiNG3 = int.Parse(ii.IniReadValue("FuCei", "CeiNG3"));
+            // total. A missing or empty value counts as 0; a non-numeric one makes int.Parse throw
+            // before any file is read.
+            string ng1 = ii.IniReadValue("FuCei", "CeiNG1"), ng2 = ii.IniReadValue("FuCei", "CeiNG2"), ng3 = ii.IniReadValue("FuCei", "CeiNG3");
+            CeiNG1 = ng1 == "" ? 0 : int.Parse(ng1);
+            CeiNG2 = ng2 == "" ? 0 : int.Parse(ng2);
+            CeiNG3 = ng3 == "" ? 0 : int.Parse(ng3);
             string FileName1 = DateTime.Now.ToString("yyyyMMdd");
             string FileName2 = DateTime.Now.ToString("yyyyMMdd");
             string FileName3 = DateTime.Now.ToString("yyyyMMdd");
@@ -1033,9 +1035,13 @@ namespace WELNOVIA
 
         private void MESLight_Click(object sender, EventArgs e)
         {
-            string instr = "01 04 0000 0002 71CB";
-            byte[] outdata = StrtoHexbyte(instr);
-            this.PreSerialPort1.Write(outdata, 0, outdata.Length);
+            // As in Pretimre_Tick, the frame is sent only while the port is open.
+            if (this.PreSerialPort1.IsOpen)
+            {
+                string instr = "01 04 0000 0002 71CB";
+                byte[] outdata = StrtoHexbyte(instr);
+                this.PreSerialPort1.Write(outdata, 0, outdata.Length);
+            }
 
         }
         /// <summary>

@@ -26,9 +26,9 @@ namespace WELNOVIA
         /// </summary>
         public void Uph()//UPH数据统计
         {
-            // Compared as "HH:mm" text, so the resets below fire on every call made during the
-            // whole 08:00 or 20:00 minute, not just once.
-            string now = DateTime.Now.ToString("HH:mm");
+            // The shift this unit belongs to, by its start: "08:00" for the day shift (08:00 to
+            // 20:00), otherwise "20:00" for the night shift.
+            string now = DateTime.Now.Hour >= 8 && DateTime.Now.Hour < 20 ? "08:00" : "20:00";
 
             string nowhour = DateTime.Now.ToString("HH");
 
@@ -37,9 +37,14 @@ namespace WELNOVIA
 
             var iniHelper = new ConfigINI("Model", path);
             #region 8点和20点时清除当班数值
-            // Day shift reset clears hours 8 to 19 before the switch below, so a unit counted at
-            // 08:00 lands in a freshly zeroed uph8 and leaves it at 1.
-            if (now == "08:00")
+            // [UPH] shift keeps the last shift counted, dated by its start (a night shift by its
+            // evening), so only the first unit of a new shift clears that shift's hours.
+            string shift = DateTime.Now.AddHours(-8).ToString("yyyy-MM-dd ") + now;
+            bool newshift = iniHelper.IniReadValue("UPH", "shift") != shift;
+            iniHelper.IniWriteValue("UPH", "shift", shift);
+            // Day shift reset clears hours 8 to 19 before the switch below, so the shift's first
+            // unit lands in a freshly zeroed hour and leaves it at 1.
+            if (now == "08:00" && newshift)
             {
                 UPH8 = 0;
                 iniHelper.IniWriteValue("UPH", "uph8", UPH8.ToString());
@@ -78,7 +83,7 @@ namespace WELNOVIA
                 iniHelper.IniWriteValue("UPH", "uph19", UPH19.ToString());
             }
             // Night shift reset clears hours 20 to 24 and 0 to 7.
-            if (now == "20:00")
+            if (now == "20:00" && newshift)
             {
                 UPH20 = 0;
                 iniHelper.IniWriteValue("UPH", "uph20", UPH20.ToString());
@@ -596,7 +601,8 @@ namespace WELNOVIA
         private void CH1Code_TextChanged(object sender, EventArgs e)
         {
 
-            if (CH1Code.Text != "")
+            // As for CH2, nothing is checked while no code length is set.
+            if (CH1Code.Text != "" && CH1codeLeng.Text != "")
             {
                 // The required length comes from the text box on every change. Non-numeric text
                 // there throws inside the event.
@@ -742,9 +748,8 @@ namespace WELNOVIA
             catch (Exception ex)
             {
                 log.MES_Logmsg(DateTime.Now.ToString() + "物联异常" + ex.StackTrace + ex.Message);
-                // The rethrow happens before WL.Start, so a failed report leaves the timer
-                // stopped.
-                throw;
+                // A failed report is logged and the next one still comes an interval later.
+                WL.Start();
             }
 
         }

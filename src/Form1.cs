@@ -432,6 +432,7 @@ namespace WELNOVIA
                                     }
                                     else if (CH1Tlight.Text.Contains("OK"))
                                     {
+                                        CH1jieguo = "PASS";
                                         WriteCH1ProductCount();
                                         if (MESCHK.Text == "MES离线")
                                         {
@@ -1187,13 +1188,14 @@ namespace WELNOVIA
             }
             else
             {
+                // A bar stays full when the result comes later than the full time.
                 if (CHXProBarFlag[1] == 1)
                 {
-                    CH1progressBar.Value = CH1progressBar.Value + 2;
+                    CH1progressBar.Value = Math.Min(CH1progressBar.Value + 2, CH1progressBar.Maximum);
                 }
                 if (CHXProBarFlag[2] == 1)
                 {
-                    CH2progressBar.Value = CH2progressBar.Value + 2;
+                    CH2progressBar.Value = Math.Min(CH2progressBar.Value + 2, CH2progressBar.Maximum);
                 }
             }
 

@@ -43,7 +43,6 @@ namespace WELNOVIA
             Microsoft.Office.Interop.Excel.Worksheet worksheet;
             Microsoft.Office.Interop.Excel.Worksheet worksheet2;
             Microsoft.Office.Interop.Excel.Worksheet worksheet3;
-            Microsoft.Office.Interop.Excel.Worksheet worksheet4;
             Microsoft.Office.Interop.Excel.Worksheet worksheet5;
             // The workbook is built from the template only once per day and folder. Later readings
             // reopen the saved file, so earlier readings are kept.
@@ -84,12 +83,10 @@ namespace WELNOVIA
             worksheet = ((dynamic)workbook.Sheets[1]);
             worksheet2 = ((dynamic)workbook.Sheets[2]);
             worksheet3 = ((dynamic)workbook.Sheets[3]);
-            worksheet4 = ((dynamic)workbook.Sheets[4]);
             // By default the channel 2 targets point at the same sheets as channel 1. They are
             // redirected only in double mode.
             worksheet5 = ((dynamic)workbook.Sheets[2]);
             Microsoft.Office.Interop.Excel.Worksheet worksheet14 = ((dynamic)workbook.Sheets[3]);
-            workbook.Worksheets.Move(worksheet4);
             if (grr.DoubleGRR)
             {
                 worksheet5 = ((dynamic)workbook.Sheets[4]);

@@ -483,8 +483,9 @@ namespace WELNOVIA
                     // 将字符串转换为字节数组
                     byte[] asciiBytes = Encoding.ASCII.GetBytes(Form1.PlcCode);
                     // This rounds up to whole registers. For example, 5 bytes need 5/2 + 1 = 3
-                    // registers.
-                    int[] values = new int[(asciiBytes.Length / 2) + (asciiBytes.Length % 2 == 0 ? 0 : 1)];
+                    // registers. At least the 80 registers a barcode is read from are written, the
+                    // rest as zeros.
+                    int[] values = new int[Math.Max(80, (asciiBytes.Length / 2) + (asciiBytes.Length % 2 == 0 ? 0 : 1))];
                     // 将字节数组转换为 16 位整数数组
                     for (int i = 0; i < asciiBytes.Length; i += 2)
                     {
@@ -493,9 +494,8 @@ namespace WELNOVIA
                         // becomes 0x4142, 0x4300.
                         values[i / 2] = (asciiBytes[i] << 8) | (i + 1 < asciiBytes.Length ? asciiBytes[i + 1] : 0);
                     }
-                    // The barcode goes to register 300, the same value as 上位机写入上料夹爪条码寄存器. Only the
-                    // registers the code needs are written, so a shorter code does not overwrite
-                    // the tail of a longer one written earlier.
+                    // The barcode goes to register 300, the same value as 上位机写入上料夹爪条码寄存器. The
+                    // zeros overwrite the tail of a longer code written earlier.
                     modbusClient.WriteMultipleRegisters(300, values);
                     // Coil 847 has the same value as 提示扫码. It is cleared only after the register
                     // write succeeds, because an exception from that write skips this line.

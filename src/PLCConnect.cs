@@ -439,7 +439,7 @@ namespace WELNOVIA
             {
                 int i = 0;
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2134写入失败");
                     break;
@@ -473,7 +473,7 @@ namespace WELNOVIA
             {
                 int i = 0;
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2135写入失败");
                     break;
@@ -510,7 +510,7 @@ namespace WELNOVIA
             {
                 int i = 0;
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2130写入失败");
                     break;
@@ -541,7 +541,7 @@ namespace WELNOVIA
             {
                 int i = 0;
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2132写入失败");
                     break;
@@ -574,7 +574,7 @@ namespace WELNOVIA
             {
                 Thread.Sleep(5);
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2131写入失败");
                     break;
@@ -604,7 +604,7 @@ namespace WELNOVIA
             {
                 Thread.Sleep(5);
                 i++;
-                while (i > 5)
+                while (i <= 5)
                 {
                     log.PLC_Logmsg(time + "M2133写入失败");
                     break;

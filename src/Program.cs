@@ -194,6 +194,7 @@ namespace WELNOVIA
                     Microsoft.Office.Interop.Excel.Workbook workbook1 = str2.Workbooks.Add(true);
                     workbook1.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                     workbook1.Close(Type.Missing, Type.Missing, Type.Missing);
+                    str2.Quit();
                 }
                 workbook = application.Workbooks._Open(path, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                 worksheet = workbook.Sheets[1];
@@ -703,7 +704,7 @@ namespace WELNOVIA
         }
         private void left_CH1Code_TextChanged(object sender, EventArgs e)
         {
-            if (!(this.CH1Code.Text != ""))
+            if (!(this.CH1Code.Text != "") || this.CH1codeLeng.Text == "")
             {
                 return;
             }

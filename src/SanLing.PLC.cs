@@ -58,8 +58,13 @@ namespace WELNOVIA
             // PLCIsRun only records whether reading M888 succeeded, not the bit's value, so it
             // works as a link-health probe.
             PLCIsRun = R_X.IsSuccess;
-            // M1 is read whether or not the link answered, and its result is not checked.
-            Wulian = melsecFx.ReadBool("M1").Content;
+            // M1 is read whether or not the link answered. When that read fails, Wulian keeps its
+            // last value.
+            OperateResult<bool> R_M1 = melsecFx.ReadBool("M1");
+            if (R_M1.IsSuccess)
+            {
+                Wulian = R_M1.Content;
+            }
             if   (PLCIsRun)
             {
                 OperateResult<bool[]>         read3 = melsecFx.ReadBool("M700", 2);  //物料到位

@@ -99,22 +99,18 @@ namespace Microsoft.Office.Interop.Excel
             this.workbook = workbook;
         }
 
-        /// <summary>The sheet at a 1-based index, or null past the last sheet.</summary>
+        /// <summary>The sheet at a 1-based index; past the last sheet, Excel's invalid-index error.</summary>
         public Worksheet this[int index]
         {
             get
             {
                 IWorkbook book = workbook.Book;
-                return index >= 1 && index <= book.NumberOfSheets ? new Worksheet(book.GetSheetAt(index - 1)) : null;
+                if (index < 1 || index > book.NumberOfSheets)
+                {
+                    throw new System.Runtime.InteropServices.COMException("无效索引。", unchecked((int)0x8002000B));
+                }
+                return new Worksheet(book.GetSheetAt(index - 1));
             }
-        }
-
-        /// <summary>
-        /// Moves the sheets of this collection before the given one. The collection is every sheet
-        /// of the book, so moving them before one of themselves leaves the order as it is.
-        /// </summary>
-        public void Move(object before)
-        {
         }
     }
 

@@ -101,6 +101,9 @@ namespace WELNOVIA.Tests
                     Assert.Equal(40, f.CH1progressBar.Maximum);
                     Assert.Equal(40, f.CH1progressBar.Value);
                     Assert.False(f.ProBarRun.Enabled);
+                    st.Get<int[]>("CHXProBarFlag")[1] = 1; // a result later than the full time: the bar stays full
+                    st.Call("ProgressBarRun_Tick", null, EventArgs.Empty);
+                    Assert.Equal(40, f.CH1progressBar.Value);
                     Assert.Empty(errors);
                     Assert.Equal("待机", f.CH1Status.Text);
                     Assert.Equal("", f.CH1Code.Text);

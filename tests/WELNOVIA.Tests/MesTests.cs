@@ -88,6 +88,9 @@ namespace WELNOVIA.Tests
                 Assert.Equal("进站OK", status.Text);
                 Assert.Equal("进站成功：条码" + Code + "，工位QM01，第1次进站", (ch == 1 ? st.Form.CH1InMES : st.Form.CH2InMES).Text);
                 Assert.Contains("CH" + ch + "进站 " + Code, MesLog());
+                (ch == 1 ? st.Form.CH1codeLeng : st.Form.CH2codeLeng).Text = ""; // no length set: nothing is checked in
+                code.Text = "X";
+                Assert.Equal("进站OK", status.Text);
             }
         }
 
@@ -235,6 +238,7 @@ namespace WELNOVIA.Tests
                 Assert.Equal("MES离线", f.MESCHK.Text);
                 Assert.Equal(Color.Red, f.MESLight.BackColor);
                 Assert.False(f.WL.Enabled);
+                st.Call("MESLight_Click", null, EventArgs.Empty); // the CH2 scanner port is closed: nothing is sent
                 Assert.Equal(new[] { "保存成功！", "保存成功！" }, st.Messages);
             }
         }

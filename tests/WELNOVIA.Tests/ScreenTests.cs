@@ -111,14 +111,20 @@ namespace WELNOVIA.Tests
         {
             int hour = DateTime.Now.Hour;
             int other = (hour + 12) % 24; // the other shift: no reset at this hour clears it
-            using (var st = new Station(dir => new ConfigINI("Model", "Model.ini").IniWriteValue("UPH", "uph" + other, "7")))
+            using (var st = new Station(dir =>
             {
+                var ini = new ConfigINI("Model", "Model.ini");
+                ini.IniWriteValue("UPH", "uph" + other, "7");
+                ini.IniWriteValue("UPH", "uph" + hour, "5"); // an earlier shift's count: this shift's first unit clears it, once
+            }))
+            {
+                st.Form.Uph();
                 st.Form.Uph();
                 st.Form.Characters = "工程师";
                 UPH u = Open<UPH>(st, "查看UPH");
                 Assert.Equal(24, u.UphGrid.Rows.Count);
                 Assert.Equal(hour.ToString("00") + ":00-" + (hour + 1).ToString("00") + ":00", u.UphGrid.Rows[hour].Cells[0].Value);
-                Assert.Equal("1", u.UphGrid.Rows[hour].Cells[1].Value);
+                Assert.Equal("2", u.UphGrid.Rows[hour].Cells[1].Value);
                 Assert.Equal("7", u.UphGrid.Rows[other].Cells[1].Value);
                 Assert.Equal(22, u.UphGrid.Rows.Cast<DataGridViewRow>().Count(r => (string)r.Cells[1].Value == "0"));
             }
@@ -133,6 +139,7 @@ namespace WELNOVIA.Tests
                 var ini = new ConfigINI("Model", "Model.ini");
                 ini.IniWriteValue("Save", "path", dir);
                 ini.IniWriteValue("FuCei", "CeiNG1", "4");
+                ini.IniWriteValue("FuCei", "CeiNG2", ""); // no count yet
                 Directory.CreateDirectory(Path.Combine(dir, "在线NG"));
                 File.WriteAllText(Path.Combine(dir, "在线NG", "1_" + today + ".csv"), "A100,NG\nCODE-9,NG\n");
                 File.WriteAllText(Path.Combine(dir, "在线NG", "2_" + today + ".csv"), "CODE-9,NG\n");
