@@ -202,11 +202,11 @@ namespace WELNOVIA
         }
         public void 顶升气缸上升()
         {
-            melsecFx.Write("M500", (bool)true);
+            melsecFx.Write("M500", true);
         }
         public void 顶升气缸下压()
         {
-            melsecFx.Write("M500", (bool)false);
+            melsecFx.Write("M500", false);
         }
 
         /// <summary>
@@ -214,28 +214,28 @@ namespace WELNOVIA
         /// </summary>
         public void 下压气缸上升()
         {
-            melsecFx.Write("M501", (bool)false);
+            melsecFx.Write("M501", false);
         }
         public void 下压气缸下压()
         {
-            melsecFx.Write("M501", (bool)true);
+            melsecFx.Write("M501", true);
         }
         
         public void 堵孔气缸上升()
         {
-            melsecFx.Write("M502", (bool)true);
+            melsecFx.Write("M502", true);
         }
         public void 堵孔气缸下压()
         {
-            melsecFx.Write("M502", (bool)false);
+            melsecFx.Write("M502", false);
         }
         public void 流水线动作()
         {
-            melsecFx.Write("M503", (bool)true);
+            melsecFx.Write("M503", true);
         }
         public void 流水线停止()
         {
-            melsecFx.Write("M503", (bool)false);
+            melsecFx.Write("M503", false);
         }
 
         /// <summary>
