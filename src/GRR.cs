@@ -36,8 +36,7 @@ namespace WELNOVIA
             {
                 Directory.CreateDirectory(text2);
             }
-            string path = text + ".xlsx";
-            text2 += path;
+            text2 += text + ".xlsx";
             Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook workbook;
             Microsoft.Office.Interop.Excel.Worksheet worksheet;
@@ -158,10 +157,8 @@ namespace WELNOVIA
                     worksheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
                     // Cell row 67, column 13 holds a result computed by the template. Text takes
                     // the value as Excel displays it, so the summary gets the formatted string.
-                    string text4 = worksheet2.Cells[67, 13].Text;
-                    worksheet.Cells[2, 3] = text4;
-                    string text5 = worksheet3.Cells[67, 13].Text;
-                    worksheet.Cells[3, 3] = text5;
+                    worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
+                    worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
                     // Clearing the channel status label marks the end of this channel's study on
                     // the form.
                     Form1.f1.CH1MESStatus.Text = "";
@@ -217,10 +214,8 @@ namespace WELNOVIA
                     }
                     worksheet.Cells[3, 1] = cH2LeakTestItem;
                     worksheet.Cells[3, 2] = "2 " + grr.CH2LeakTestItem;
-                    string text6 = worksheet2.Cells[67, 13].Text;
-                    worksheet.Cells[2, 3] = text6;
-                    string text7 = worksheet3.Cells[67, 13].Text;
-                    worksheet.Cells[3, 3] = text7;
+                    worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
+                    worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
                     Form1.f1.CH2MESStatus.Text = "";
                 }
             }
@@ -281,10 +276,8 @@ namespace WELNOVIA
                         }
                         worksheet.Cells[3, 1] = cH1LeakTestItem2;
                         worksheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
-                        string text8 = worksheet2.Cells[67, 13].Text;
-                        worksheet.Cells[2, 3] = text8;
-                        string text9 = worksheet3.Cells[67, 13].Text;
-                        worksheet.Cells[3, 3] = text9;
+                        worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
+                        worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
                         Form1.f1.CH1MESStatus.Text = "";
                     }
                 }
@@ -339,10 +332,8 @@ namespace WELNOVIA
                         }
                         worksheet.Cells[5, 1] = cH2LeakTestItem2;
                         worksheet.Cells[5, 2] = "4 " + grr.CH2LeakTestItem;
-                        string text10 = worksheet5.Cells[67, 13].Text;
-                        worksheet.Cells[4, 3] = text10;
-                        string text11 = worksheet14.Cells[67, 13].Text;
-                        worksheet.Cells[5, 3] = text11;
+                        worksheet.Cells[4, 3] = worksheet5.Cells[67, 13].Text;
+                        worksheet.Cells[5, 3] = worksheet14.Cells[67, 13].Text;
                         Form1.f1.CH2MESStatus.Text = "";
                     }
                 }
