@@ -177,13 +177,11 @@ namespace WELNOVIA
                     switch (MachineNum.SelectedIndex)
                     {
                         case 0:
-                            string SendData = "01 " + SendText.Text;
-                            Form1.f1.ch1client.btnSendData(SendData);
+                            Form1.f1.ch1client.btnSendData("01 " + SendText.Text);
                             Form1.f1.ch1stage = 10;
                             break;
                         case 1:
-                            string SendData2 = "02 " + SendText.Text;
-                            Form1.f1.ch2client.btnSendData(SendData2);
+                            Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                             Form1.f1.ch2stage = 10;
                             break;
                         case 2:                           
@@ -221,14 +219,12 @@ namespace WELNOVIA
                 {
                     case 0:
 
-                        string SendData = "01 " + SendText.Text;
-                        Form1.f1.ch1client.btnSendData(SendData);
+                        Form1.f1.ch1client.btnSendData("01 " + SendText.Text);
                         Form1.f1.ch1stage = 10;
                         break;
                     case 1:
 
-                        string SendData2 = "02 " + SendText.Text;
-                        Form1.f1.ch2client.btnSendData(SendData2);
+                        Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                         Form1.f1.ch2stage = 10;
                         break;
                     case 2:
@@ -267,16 +263,14 @@ namespace WELNOVIA
             switch (MachineNum.SelectedIndex)
             {
                 case 0:
-                    string SendData = "01 " + SendText.Text;
-                    Form1.f1.ch1client.btnSendData(SendData);
+                    Form1.f1.ch1client.btnSendData("01 " + SendText.Text);
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
                     Form1.f1.ch1_1step = 1;
                     break;
                 case 1:
-                    string SendData2 = "02 " + SendText.Text;
-                    Form1.f1.ch2client.btnSendData(SendData2);
+                    Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
@@ -313,16 +307,14 @@ namespace WELNOVIA
                 {
                     case 0:
                         #region
-                        string SendData = "01 03 03 E8 00 1D";
-                        Form1.f1.ch1client.btnSendData(SendData);
+                        Form1.f1.ch1client.btnSendData("01 03 03 E8 00 1D");
                         Form1.f1.ch1stage = 2;
                         Form1.f1.ch1readpara = true;//防止串口阻塞
                         #endregion
                         break;
                     case 1:
                         #region
-                        string SendData2 = "02 03 03 E8 00 1D";
-                        Form1.f1.ch2client.btnSendData(SendData2);
+                        Form1.f1.ch2client.btnSendData("02 03 03 E8 00 1D");
                         Form1.f1.ch2stage = 2;
                         Form1.f1.ch2readpara = true;//防止串口阻塞 
                         #endregion
@@ -349,16 +341,14 @@ namespace WELNOVIA
             {
                 case 0:
                     #region
-                    string SendData = "01 01 00 04 00 01";
-                    Form1.f1.ch1client.btnSendData(SendData);
+                    Form1.f1.ch1client.btnSendData("01 01 00 04 00 01");
                     Form1.f1.ch1stage = 6;
                     Form1.f1.ch1readpara = true;//防止串口阻塞 
                     #endregion
                     break;
                 case 1:
                     #region
-                    string SendData2 = "02 01 00 04 00 01";
-                    Form1.f1.ch2client.btnSendData(SendData2);
+                    Form1.f1.ch2client.btnSendData("02 01 00 04 00 01");
                     Form1.f1.ch2stage = 6;
                     Form1.f1.ch2readpara = true;//防止串口阻塞 
                     #endregion
@@ -441,8 +431,7 @@ namespace WELNOVIA
         /// </summary>
         private void SetParameters(int CH, int i)
         {
-            string exepath = Form1.f1.machine;
-            ConfigINI crfINI = new ConfigINI("Model", exepath);
+            ConfigINI crfINI = new ConfigINI("Model", Form1.f1.machine);
             crfINI.IniWriteValue("Parameters", $"{CH}params_number", ParaNum.Text);
             crfINI.IniWriteValue("Parameters", $"{CH}paraname{i}", ParaName.Text);
             crfINI.IniWriteValue("Parameters", $"{CH}fulltime{i}", FullTime.Text);
@@ -472,8 +461,7 @@ namespace WELNOVIA
         /// </summary>
         private void ReadParametersNumber(int CH)
         {
-            string exepath = Form1.f1.machine;
-            ConfigINI crfINI = new ConfigINI("Model", exepath);
+            ConfigINI crfINI = new ConfigINI("Model", Form1.f1.machine);
             string result = crfINI.IniReadValue("Parameters", $"{CH}params_number");
             if (!string.IsNullOrEmpty(result))
             {
@@ -488,8 +476,7 @@ namespace WELNOVIA
         /// </summary>
         private void ReadParameters(int CH, int i)
         {
-            ReadConfig crfINI = new ReadConfig();
-            Model.CH_PARAMS MCHPARAMS = crfINI.ReadParameters(CH, i);
+            Model.CH_PARAMS MCHPARAMS = new ReadConfig().ReadParameters(CH, i);
             ParaName.Text = MCHPARAMS.ParaName;
             FullTime.Text = MCHPARAMS.FullTime;
             BalanTime.Text = MCHPARAMS.BalanTime;
@@ -542,8 +529,7 @@ namespace WELNOVIA
             switch (MachineNum.SelectedIndex)
             {
                 case 0:
-                    string SendData = "01 " + SendText.Text;
-                    Form1.f1.ch1client.btnSendData(SendData);
+                    Form1.f1.ch1client.btnSendData("01 " + SendText.Text);
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
@@ -551,8 +537,7 @@ namespace WELNOVIA
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
-                    string SendData2 = "02 " + SendText.Text;
-                    Form1.f1.ch2client.btnSendData(SendData2);
+                    Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
@@ -571,8 +556,7 @@ namespace WELNOVIA
             switch (MachineNum.SelectedIndex)
             {
                 case 0:
-                    string SendData = "01 " + SendText.Text;
-                    Form1.f1.ch1client.btnSendData(SendData);
+                    Form1.f1.ch1client.btnSendData("01 " + SendText.Text);
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
@@ -580,8 +564,7 @@ namespace WELNOVIA
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
-                    string SendData2 = "02 " + SendText.Text;
-                    Form1.f1.ch2client.btnSendData(SendData2);
+                    Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
@@ -656,8 +639,7 @@ namespace WELNOVIA
                 Form1.f1.PressMin = Convert.ToDouble(PressMin.Text);
                 Form1.f1.PressingTimeMax = Convert.ToDouble(PressingTimeMax.Text);
                 Form1.f1.PressingTimeMin = Convert.ToDouble(PressingTimeMin.Text);
-                string exepath = Form1.f1.machine;
-                ConfigINI crfINI = new ConfigINI("Model", exepath);
+                ConfigINI crfINI = new ConfigINI("Model", Form1.f1.machine);
                 crfINI.IniWriteValue("Press", "PressMax", PressMax.Text);
                 crfINI.IniWriteValue("Press", "PressMin", PressMin.Text);
                 crfINI.IniWriteValue("Press", "PressingTimeMax", PressingTimeMax.Text);
