@@ -413,15 +413,15 @@ namespace WELNOVIA
         private void BtnKeep_Click(object sender, EventArgs e)
         {
 
-            int num = Convert.ToInt32(ParaNum.Text);
-            SetParameters(MachineNum.SelectedIndex + 1, num);
+            int setNumber = Convert.ToInt32(ParaNum.Text);
+            SetParameters(MachineNum.SelectedIndex + 1, setNumber);
 
         }
 
         private void ParaNum_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int num = ParaNum.SelectedIndex + 1;
-            ReadParameters(MachineNum.SelectedIndex + 1, num);
+            int setNumber = ParaNum.SelectedIndex + 1;
+            ReadParameters(MachineNum.SelectedIndex + 1, setNumber);
         }
 
         /// <summary>
