@@ -10,28 +10,27 @@ namespace WELNOVIA
         public byte[] SendData(string sendtext)
         {
             byte[] data = StrtoHexbyte(sendtext);
-            int uu = Crc16_Modbus(data, data.Length);
+            int crc = Crc16_Modbus(data, data.Length);
             // Each CRC byte is printed as lowercase hex without padding, so a value below 0x10
             // comes out as one digit and is zero-padded below to keep two hex digits per byte.
-            string aa = Convert.ToString(uu >> 8 & 0xFF, 16);
-            string bb = Convert.ToString(uu & 0xFF, 16);
-            if (aa.Length == 1)
+            string high = Convert.ToString(crc >> 8 & 0xFF, 16);
+            string low = Convert.ToString(crc & 0xFF, 16);
+            if (high.Length == 1)
             {
-                aa = "0" + aa;
+                high = "0" + high;
             }
-            if (bb.Length == 1)
+            if (low.Length == 1)
             {
-                bb = "0" + bb;
+                low = "0" + low;
             }
-            // Modbus RTU sends the CRC low byte first, so bb (low) goes before aa (high). Example:
+            // Modbus RTU sends the CRC low byte first, so low goes before high. Example:
             // CRC 0x1234 appends "3412".
-            sendtext = sendtext + bb + aa;
+            sendtext = sendtext + low + high;
             if (sendtext.Length > 0)
             {
                 // The text is parsed again so the returned frame holds the command bytes followed
                 // by the two CRC bytes.
-                byte[] msg = StrtoHexbyte(sendtext);
-                return msg;
+                return StrtoHexbyte(sendtext);
             }
             return null;
         }
