@@ -16,19 +16,16 @@ namespace WELNOVIA
             string filename = Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb";
             if (!File.Exists(filename))
             {
-                string ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;";
                 // The connection is built before the file exists but opened only after cat.Create
                 // has made it; opening it earlier would fail on a missing file.
-                OleDbConnection conn = new OleDbConnection(ConnStr);
-                string Path = Environment.CurrentDirectory + @"\Config\" + @"NGCode\";
-                Directory.CreateDirectory(Path);
+                OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;");
+                Directory.CreateDirectory(Environment.CurrentDirectory + @"\Config\" + @"NGCode\");
                 ADOX.Catalog cat = new ADOX.Catalog();
                 cat.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb" + ";Jet OLEDB:Engine Type=5;");
                 conn.Open();
                 // Both columns are text, so the failure count is stored as "1" or "2" and parsed
                 // back.
-                string CreateString = "CREATE TABLE NGCode ([条码] VarChar(50),[NG次数] VarChar(20))";
-                OleDbCommand CreateCommand = new OleDbCommand(CreateString, conn);
+                OleDbCommand CreateCommand = new OleDbCommand("CREATE TABLE NGCode ([条码] VarChar(50),[NG次数] VarChar(20))", conn);
                 CreateCommand.ExecuteNonQuery();
                 conn.Close();
             }
@@ -37,12 +34,10 @@ namespace WELNOVIA
 
         public static int ADDDATA(string NGCode)
         {
-            string ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;";
-            OleDbConnection ACon = new OleDbConnection(ConnStr);
+            OleDbConnection ACon = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;");
             //打开数据库连接
             ACon.Open();
-            string OleBa = "SELECT * FROM NGCode WHERE 条码=?";
-            OleDbCommand ACmd = new OleDbCommand(OleBa, ACon);
+            OleDbCommand ACmd = new OleDbCommand("SELECT * FROM NGCode WHERE 条码=?", ACon);
             // Jet binds parameters by position, so the name is not used; a null barcode is stored
             // and matched as an empty string.
             ACmd.Parameters.AddWithValue("@code", NGCode ?? string.Empty);
@@ -62,8 +57,7 @@ namespace WELNOVIA
              if (String.IsNullOrEmpty(c)==true)
                 {
                 ACon.Open();
-                string add = " INSERT INTO NGCode(条码, NG次数) VALUES(?, '" + "1" + "')";
-                OleDbCommand cmdadd = new OleDbCommand(add, ACon);
+                OleDbCommand cmdadd = new OleDbCommand(" INSERT INTO NGCode(条码, NG次数) VALUES(?, '" + "1" + "')", ACon);
                 cmdadd.Parameters.AddWithValue("@code", NGCode ?? string.Empty);
                 cmdadd.ExecuteNonQuery();
                 ACon.Close();
@@ -78,8 +72,7 @@ namespace WELNOVIA
                    
                     // 打开数据库
                     ACon.Open();
-                    string Update = " UPDATE NGCode SET NG次数='" + "2" + "' where 条码=?";
-                    OleDbCommand cmd = new OleDbCommand(Update, ACon);
+                    OleDbCommand cmd = new OleDbCommand(" UPDATE NGCode SET NG次数='" + "2" + "' where 条码=?", ACon);
                     cmd.Parameters.AddWithValue("@code", NGCode ?? string.Empty);
 
                     //执行命令，成功返回影响的行数
@@ -92,8 +85,7 @@ namespace WELNOVIA
                 {
                     // 打开数据库
                     ACon.Open();
-                    string dele = "DELETE FROM NGCode WHERE 条码=?";
-                    OleDbCommand cmdele = new OleDbCommand(dele, ACon);
+                    OleDbCommand cmdele = new OleDbCommand("DELETE FROM NGCode WHERE 条码=?", ACon);
                     cmdele.Parameters.AddWithValue("@code", NGCode ?? string.Empty);
                     cmdele.ExecuteNonQuery();
                     ACon.Close();
@@ -118,12 +110,10 @@ namespace WELNOVIA
         /// </summary>
         public static bool SelectData(string Code)
         {
-            string ConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;";
-            OleDbConnection ACon = new OleDbConnection(ConnStr);
+            OleDbConnection ACon = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Environment.CurrentDirectory + @"\Config\" + @"NGCode\" + "CheckCode.mdb;");
             //打开数据库连接
             ACon.Open();
-            string OleBa = "SELECT * FROM NGCode WHERE 条码=?";
-            OleDbCommand ACmd = new OleDbCommand(OleBa, ACon);
+            OleDbCommand ACmd = new OleDbCommand("SELECT * FROM NGCode WHERE 条码=?", ACon);
             ACmd.Parameters.AddWithValue("@code", Code ?? string.Empty);
             OleDbDataReader Reader = ACmd.ExecuteReader();
             string c = null;
@@ -146,8 +136,7 @@ namespace WELNOVIA
               if(g>0)
               {
                     ACon.Open();
-                    string dele = "DELETE FROM NGCode WHERE 条码=?";
-                    OleDbCommand cmdele = new OleDbCommand(dele, ACon);
+                    OleDbCommand cmdele = new OleDbCommand("DELETE FROM NGCode WHERE 条码=?", ACon);
                     cmdele.Parameters.AddWithValue("@code", Code ?? string.Empty);
                     cmdele.ExecuteNonQuery();
                     ACon.Close();
