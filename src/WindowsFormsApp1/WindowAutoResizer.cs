@@ -60,8 +60,7 @@ namespace WindowsFormsApp1
             container.SuspendLayout();
             try
             {
-                var controls = container.Controls.Cast<Control>().ToArray();
-                foreach (var ctrl in controls)
+                foreach (var ctrl in container.Controls.Cast<Control>().ToArray())
                 {
                     if (ctrl.Tag is null) continue;
                     var tags = ctrl.Tag.ToString().Split(':');
