@@ -215,8 +215,7 @@ namespace WELNOVIA
         {
             // PLCIsRun comes from whether the M888 read succeeded, not from the value of the bit.
             // A reachable PLC with M888 off still counts as running.
-            OperateResult<bool> b = melsecFx.ReadBool("M888");
-            PLCIsRun = b.IsSuccess;
+            PLCIsRun = melsecFx.ReadBool("M888").IsSuccess;
             // When the PLC is unreachable, the barcode fields keep their previous values instead
             // of being cleared.
             if (PLCIsRun == true)
@@ -246,8 +245,7 @@ namespace WELNOVIA
         /// </summary>
         public void ReadSignal()
         {
-            OperateResult<bool> b = melsecFx.ReadBool("M888");
-            PLCIsRun = b.IsSuccess;
+            PLCIsRun = melsecFx.ReadBool("M888").IsSuccess;
             // Skipping the block on failure leaves every flag at its last read value. A stale true
             // can outlive a lost connection.
             if (PLCIsRun == true)
@@ -434,8 +432,7 @@ namespace WELNOVIA
             // not when it finished.
             string time = System.DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
             // Only this second write is checked. The result of clearing M2135 is not looked at.
-            OperateResult operateResult1 = melsecFx.Write("M2134", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2134", true).IsSuccess)
             {
                 int i = 0;
                 i++;
@@ -468,8 +465,7 @@ namespace WELNOVIA
         {
             melsecFx.Write("M2134", false);
             string time = System.DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
-            OperateResult operateResult1 = melsecFx.Write("M2135", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2135", true).IsSuccess)
             {
                 int i = 0;
                 i++;
@@ -505,8 +501,7 @@ namespace WELNOVIA
         {
             melsecFx.Write("M2131", false);
             string time = System.DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
-            OperateResult operateResult1 = melsecFx.Write("M2130", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2130", true).IsSuccess)
             {
                 int i = 0;
                 i++;
@@ -536,8 +531,7 @@ namespace WELNOVIA
         {
             melsecFx.Write("M2133", false);
             string time = System.DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
-            OperateResult operateResult1 = melsecFx.Write("M2132", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2132", true).IsSuccess)
             {
                 int i = 0;
                 i++;
@@ -569,8 +563,7 @@ namespace WELNOVIA
             // Clears CH1's OK bit before NG M2131 is set.
             melsecFx.Write("M2130", false);
             uint i = 0;
-            OperateResult operateResult1 = melsecFx.Write("M2131", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2131", true).IsSuccess)
             {
                 Thread.Sleep(5);
                 i++;
@@ -599,8 +592,7 @@ namespace WELNOVIA
             melsecFx.Write("M2132", false);
             string time = System.DateTime.Now.ToString("yyyyMMdd HH:mm:ss");
             int i = 0;
-            OperateResult operateResult1 = melsecFx.Write("M2133", true);
-            if (!operateResult1.IsSuccess)
+            if (!melsecFx.Write("M2133", true).IsSuccess)
             {
                 Thread.Sleep(5);
                 i++;
