@@ -494,12 +494,12 @@ namespace WELNOVIA
                         // becomes 0x4142, 0x4300.
                         values[i / 2] = (asciiBytes[i] << 8) | (i + 1 < asciiBytes.Length ? asciiBytes[i + 1] : 0);
                     }
-                    // The barcode goes to register 300, the same value as 上位机写入上料夹爪条码寄存器. The
+                    // The barcode goes to register 300 (上位机写入上料夹爪条码寄存器). The
                     // zeros overwrite the tail of a longer code written earlier.
-                    modbusClient.WriteMultipleRegisters(300, values);
-                    // Coil 847 has the same value as 提示扫码. It is cleared only after the register
+                    modbusClient.WriteMultipleRegisters(上位机写入上料夹爪条码寄存器, values);
+                    // Coil 847 (提示扫码) is cleared only after the register
                     // write succeeds, because an exception from that write skips this line.
-                    modbusClient.WriteSingleCoil(847, false);
+                    modbusClient.WriteSingleCoil(提示扫码, false);
                 }
             }
             catch (Exception)
