@@ -28,22 +28,14 @@ namespace WELNOVIA
             // The keys for channel 1 have no CH1 prefix ("CodePort", "CodeBaud"), while the keys
             // for channel 2 do; renaming either one breaks the mapping. Ports and baud rates stay
             // strings, and a missing key passes through unchanged.
-            string CodePort = configINI.IniReadValue("Port", "CodePort");
-            port.CH1CodePort = CodePort;
-            string CodeBaud = configINI.IniReadValue("Port", "CodeBaud");
-            port.CH1CodeBaud = CodeBaud;
-            string CH2CodePort = configINI.IniReadValue("Port", "CH2CodePort");
-            port.CH2CodePort = CH2CodePort;
-            string CH2CodeBaud = configINI.IniReadValue("Port", "CH2CodeBaud");
-            port.CH2CodeBaud = CH2CodeBaud;
-            string PressPort = configINI.IniReadValue("Port", "PressPort");
-            port.PressPort = PressPort;
-            string PressBaud = configINI.IniReadValue("Port", "PressBaud");
-            port.PressBaud = PressBaud;
-            string PLCPort = configINI.IniReadValue("Port", "PLCPort");
-            port.PLCPort = PLCPort;
-            string PLCBaud = configINI.IniReadValue("Port", "PLCBaud");
-            port.PLCBaud = PLCBaud;
+            port.CH1CodePort = configINI.IniReadValue("Port", "CodePort");
+            port.CH1CodeBaud = configINI.IniReadValue("Port", "CodeBaud");
+            port.CH2CodePort = configINI.IniReadValue("Port", "CH2CodePort");
+            port.CH2CodeBaud = configINI.IniReadValue("Port", "CH2CodeBaud");
+            port.PressPort = configINI.IniReadValue("Port", "PressPort");
+            port.PressBaud = configINI.IniReadValue("Port", "PressBaud");
+            port.PLCPort = configINI.IniReadValue("Port", "PLCPort");
+            port.PLCBaud = configINI.IniReadValue("Port", "PLCBaud");
             return port;
         }
         //条码参数读取
@@ -229,36 +221,21 @@ namespace WELNOVIA
             ConfigINI configINI = new ConfigINI("Model", FilePath);
             // The times, limits and volume stay strings, so this method does no range or number
             // checks on them.
-            string ParaName = configINI.IniReadValue("Parameters", CH.ToString() + "paraname" + i.ToString());
-            value.ParaName = ParaName;
-            string FullTime = configINI.IniReadValue("Parameters", CH.ToString() + "fulltime" + i.ToString());
-            value.FullTime = FullTime;
-            string BalanTime = configINI.IniReadValue("Parameters", CH.ToString() + "balantime" + i.ToString());
-            value.BalanTime = BalanTime;
-            string TestTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "testtime1" + i.ToString());
-            value.TestTime1 = TestTime1;
-            string ExhaustTime = configINI.IniReadValue("Parameters", CH.ToString() + "exhausttime" + i.ToString());
-            value.ExhaustTime = ExhaustTime;
-            string DelayTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime1" + i.ToString());
-            value.DelayTime1 = DelayTime1;
-            string DelayTime2 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime2" + i.ToString());
-            value.DelayTime2 = DelayTime2;
-            string RelieveDelay = configINI.IniReadValue("Parameters", CH.ToString() + "relievedelay" + i.ToString());
-            value.RelieveDelay = RelieveDelay;
-            string Evolume = configINI.IniReadValue("Parameters", CH.ToString() + "evolume" + i.ToString());
-            value.Evolume = Evolume;
-            string FPtoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "fptoplimit" + i.ToString());
-            value.FPtoplimit = FPtoplimit;
-            string FPlowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "fplowlimit" + i.ToString());
-            value.FPlowlimit = FPlowlimit;
-            string BalanPreMax = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremax" + i.ToString());
-            value.BalanPreMax = BalanPreMax;
-            string BalanPreMin = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremin" + i.ToString());
-            value.BalanPreMin = BalanPreMin;
-            string Leaktoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaktoplimit" + i.ToString());
-            value.Leaktoplimit = Leaktoplimit;
-            string Leaklowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaklowlimit" + i.ToString());
-            value.Leaklowlimit = Leaklowlimit;
+            value.ParaName = configINI.IniReadValue("Parameters", CH.ToString() + "paraname" + i.ToString());
+            value.FullTime = configINI.IniReadValue("Parameters", CH.ToString() + "fulltime" + i.ToString());
+            value.BalanTime = configINI.IniReadValue("Parameters", CH.ToString() + "balantime" + i.ToString());
+            value.TestTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "testtime1" + i.ToString());
+            value.ExhaustTime = configINI.IniReadValue("Parameters", CH.ToString() + "exhausttime" + i.ToString());
+            value.DelayTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime1" + i.ToString());
+            value.DelayTime2 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime2" + i.ToString());
+            value.RelieveDelay = configINI.IniReadValue("Parameters", CH.ToString() + "relievedelay" + i.ToString());
+            value.Evolume = configINI.IniReadValue("Parameters", CH.ToString() + "evolume" + i.ToString());
+            value.FPtoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "fptoplimit" + i.ToString());
+            value.FPlowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "fplowlimit" + i.ToString());
+            value.BalanPreMax = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremax" + i.ToString());
+            value.BalanPreMin = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremin" + i.ToString());
+            value.Leaktoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaktoplimit" + i.ToString());
+            value.Leaklowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaklowlimit" + i.ToString());
             // The unit indexes and the beep flag are parsed only when present. A blank key leaves
             // the CH_PARAMS default, and a non-integer index throws.
             string PUnit_index = configINI.IniReadValue("Parameters", CH.ToString() + "punit" + i.ToString());
