@@ -23,8 +23,7 @@ namespace WELNOVIA
             Setup.Port port = new Setup.Port();
             // Port settings come from this fixed bare file name, not from the per-model file in
             // Form1.f1.machine, so switching models never changes the serial ports.
-            string FilePath = "MultimeterPort.ini";
-            ConfigINI configINI = new ConfigINI("Port", FilePath);
+            ConfigINI configINI = new ConfigINI("Port", "MultimeterPort.ini");
             // The keys for channel 1 have no CH1 prefix ("CodePort", "CodeBaud"), while the keys
             // for channel 2 do; renaming either one breaks the mapping. Ports and baud rates stay
             // strings, and a missing key passes through unchanged.
@@ -44,8 +43,7 @@ namespace WELNOVIA
             Setup.Code_Setting codeset = new Setup.Code_Setting();
             // Form1.f1.machine must already hold the model file path; the key groups from here on
             // are read from that file.
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             string left_codelength = configINI.IniReadValue("Code", "left_codelength");
             // A missing or blank length falls back to "13". The length stays a string here, so
             // whatever parses it later sees "13" rather than an empty value.
@@ -72,8 +70,7 @@ namespace WELNOVIA
         public Setup.RingSetting ReadRing()
         {
             Setup.RingSetting ringSetting = new Setup.RingSetting();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             string CH1RingLife = configINI.IniReadValue("Ring", "CH1RingLife");
             // A missing wear life or wear count reads as 0. A value that is present but not an
             // integer (for example "1.5" or "abc") makes Convert.ToInt32 throw, and the whole read
@@ -119,8 +116,7 @@ namespace WELNOVIA
         public Setup.SpotCheck ReadSpot()
         {
             Setup.SpotCheck spotCheck = new Setup.SpotCheck();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             string CheckTime = configINI.IniReadValue("SpotCheck", "CheckTime");
             if (string.IsNullOrEmpty(CheckTime))
             {
@@ -154,8 +150,7 @@ namespace WELNOVIA
         public Setup.Work_Order ReadWorkOrder()
         {
             Setup.Work_Order workOrder = new Setup.Work_Order();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             workOrder.ProductName = configINI.IniReadValue("WorkOrder", "ProductName");
             workOrder.ProductModel = configINI.IniReadValue("WorkOrder", "ProductModel");
             workOrder.WorkOrder = configINI.IniReadValue("WorkOrder", "WorkOrder");
@@ -170,8 +165,7 @@ namespace WELNOVIA
         public Setup.Save ReadSave()
         {
             Setup.Save save = new Setup.Save();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             // In this method a blank key leaves the field untouched instead of setting it. Missing
             // entries therefore keep whatever default Setup.Save starts with, not a forced false
             // or empty value.
@@ -217,8 +211,7 @@ namespace WELNOVIA
         public Model.CH_PARAMS ReadParameters(int CH,int i)
         {
             Model.CH_PARAMS value = new Model.CH_PARAMS();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             // The times, limits and volume stay strings, so this method does no range or number
             // checks on them.
             value.ParaName = configINI.IniReadValue("Parameters", CH.ToString() + "paraname" + i.ToString());
@@ -259,8 +252,7 @@ namespace WELNOVIA
         public Setup.GRRData ReadGRR()
         {
             Setup.GRRData grr = new Setup.GRRData();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             grr.ProjectName = configINI.IniReadValue("GRR", "ProjectName");
             grr.Performedby = configINI.IniReadValue("GRR", "Performedby");
             grr.CH1PressTestItem = configINI.IniReadValue("GRR", "CH1PressTestItem");
@@ -302,8 +294,7 @@ namespace WELNOVIA
         public Model.Flow ReadFlow()
         {
             Model.Flow _FlowData = new Model.Flow();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             string CH1OverTime = configINI.IniReadValue("Calculation", "CH1OverTime");
             if (string.IsNullOrEmpty(CH1OverTime))
             {
@@ -659,8 +650,7 @@ namespace WELNOVIA
         {
             // Every electrical limit and compensation value here is an integer. A blank key gives
             // 0, and a decimal or any non-numeric text throws, which aborts the whole read.
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             Model.Electricity _ElecData = new Model.Electricity();
             string CH1UPADCMax = configINI.IniReadValue("Limits", "CH1UPADCMax");
             if (string.IsNullOrEmpty(CH1UPADCMax))
@@ -1173,8 +1163,7 @@ namespace WELNOVIA
         public Setup.ProductCount ReadProduct()
         {
             Setup.ProductCount product = new Setup.ProductCount();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             // The counters are set only when present, so a blank key keeps the ProductCount
             // default. Nothing here checks that the pass, fail and error counts add up to the
             // product count.
@@ -1226,8 +1215,7 @@ namespace WELNOVIA
             // Every SPC setting is read as plain text, with no defaults.
             Setup.SpcApi spc = new Setup.SpcApi();
 
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             spc.LineName = configINI.IniReadValue("SPC", "LineName");
             spc.URL = configINI.IniReadValue("SPC", "URL");
             spc.UserName = configINI.IniReadValue("SPC", "UserName");
@@ -1247,8 +1235,7 @@ namespace WELNOVIA
         {
             // The first-article report settings are read from the "Sb" section as raw strings.
             Setup.ShouBiao ShouBiao = new Setup.ShouBiao();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             ShouBiao.LineName = configINI.IniReadValue("Sb", "LineName");
             ShouBiao.url = configINI.IniReadValue("Sb", "url");
             ShouBiao.PcName = configINI.IniReadValue("Sb", "PcName");
@@ -1260,8 +1247,7 @@ namespace WELNOVIA
         {
             // The "GhMes" values, including URL and token, are copied verbatim with no defaults.
             Setup.GHcheckIN config = new Setup.GHcheckIN();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             config.FFACTORY = configINI.IniReadValue("GhMes", "FFACTORY");
             config.FLINE = configINI.IniReadValue("GhMes", "FLINE");
             config.FUSER = configINI.IniReadValue("GhMes", "FUSER");
@@ -1285,8 +1271,7 @@ namespace WELNOVIA
             // This reads the same "MES" section as ReadCheckPass, but the two methods use
             // different keys, so both key sets can live in the same section.
             Setup.MES mes = new Setup.MES();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             mes.url = configINI.IniReadValue("MES", "url");
             mes.strCompCode = configINI.IniReadValue("MES", "strCompCode");
             mes.strFactoryCode = configINI.IniReadValue("MES", "strFactoryCode");
@@ -1317,8 +1302,7 @@ namespace WELNOVIA
             // UserName and Password come from the "MES" section, not from the SPC section's keys
             // of the same name.
             Setup.MES_CheckPassIn check = new Setup.MES_CheckPassIn();
-            string FilePath = Form1.f1.machine;
-            ConfigINI configINI = new ConfigINI("Model", FilePath);
+            ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             check.UserName = configINI.IniReadValue("MES", "UserName");
             check.Password = configINI.IniReadValue("MES", "Password");
             check.ShiftName = configINI.IniReadValue("MES", "ShiftName");
