@@ -210,43 +210,43 @@ namespace WELNOVIA
         //参数读取
         public Model.CH_PARAMS ReadParameters(int CH,int i)
         {
-            Model.CH_PARAMS value = new Model.CH_PARAMS();
+            Model.CH_PARAMS parameters = new Model.CH_PARAMS();
             ConfigINI configINI = new ConfigINI("Model", Form1.f1.machine);
             // The times, limits and volume stay strings, so this method does no range or number
             // checks on them.
-            value.ParaName = configINI.IniReadValue("Parameters", CH.ToString() + "paraname" + i.ToString());
-            value.FullTime = configINI.IniReadValue("Parameters", CH.ToString() + "fulltime" + i.ToString());
-            value.BalanTime = configINI.IniReadValue("Parameters", CH.ToString() + "balantime" + i.ToString());
-            value.TestTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "testtime1" + i.ToString());
-            value.ExhaustTime = configINI.IniReadValue("Parameters", CH.ToString() + "exhausttime" + i.ToString());
-            value.DelayTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime1" + i.ToString());
-            value.DelayTime2 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime2" + i.ToString());
-            value.RelieveDelay = configINI.IniReadValue("Parameters", CH.ToString() + "relievedelay" + i.ToString());
-            value.Evolume = configINI.IniReadValue("Parameters", CH.ToString() + "evolume" + i.ToString());
-            value.FPtoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "fptoplimit" + i.ToString());
-            value.FPlowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "fplowlimit" + i.ToString());
-            value.BalanPreMax = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremax" + i.ToString());
-            value.BalanPreMin = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremin" + i.ToString());
-            value.Leaktoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaktoplimit" + i.ToString());
-            value.Leaklowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaklowlimit" + i.ToString());
+            parameters.ParaName = configINI.IniReadValue("Parameters", CH.ToString() + "paraname" + i.ToString());
+            parameters.FullTime = configINI.IniReadValue("Parameters", CH.ToString() + "fulltime" + i.ToString());
+            parameters.BalanTime = configINI.IniReadValue("Parameters", CH.ToString() + "balantime" + i.ToString());
+            parameters.TestTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "testtime1" + i.ToString());
+            parameters.ExhaustTime = configINI.IniReadValue("Parameters", CH.ToString() + "exhausttime" + i.ToString());
+            parameters.DelayTime1 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime1" + i.ToString());
+            parameters.DelayTime2 = configINI.IniReadValue("Parameters", CH.ToString() + "delaytime2" + i.ToString());
+            parameters.RelieveDelay = configINI.IniReadValue("Parameters", CH.ToString() + "relievedelay" + i.ToString());
+            parameters.Evolume = configINI.IniReadValue("Parameters", CH.ToString() + "evolume" + i.ToString());
+            parameters.FPtoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "fptoplimit" + i.ToString());
+            parameters.FPlowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "fplowlimit" + i.ToString());
+            parameters.BalanPreMax = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremax" + i.ToString());
+            parameters.BalanPreMin = configINI.IniReadValue("Parameters", CH.ToString() + "balanpremin" + i.ToString());
+            parameters.Leaktoplimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaktoplimit" + i.ToString());
+            parameters.Leaklowlimit = configINI.IniReadValue("Parameters", CH.ToString() + "leaklowlimit" + i.ToString());
             // The unit indexes and the beep flag are parsed only when present. A blank key leaves
             // the CH_PARAMS default, and a non-integer index throws.
             string PUnit_index = configINI.IniReadValue("Parameters", CH.ToString() + "punit" + i.ToString());
             if (!string.IsNullOrEmpty(PUnit_index))
             {
-                value.PUnit_index = Convert.ToInt32(PUnit_index);
+                parameters.PUnit_index = Convert.ToInt32(PUnit_index);
             }
             string LUnit_index = configINI.IniReadValue("Parameters", CH.ToString() + "lunit" + i.ToString());
             if (!string.IsNullOrEmpty(LUnit_index))
             {
-                value.LUnit_index = Convert.ToInt32(LUnit_index);
+                parameters.LUnit_index = Convert.ToInt32(LUnit_index);
             }
             string bee = configINI.IniReadValue("Parameters", CH.ToString() + "bee" + i.ToString());
             if (!string.IsNullOrEmpty(bee))
             {
-                value.ChkBee = Convert.ToBoolean(bee);
+                parameters.ChkBee = Convert.ToBoolean(bee);
             }
-            return value;
+            return parameters;
         }
         //GRR读取
         public Setup.GRRData ReadGRR()
