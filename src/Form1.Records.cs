@@ -34,36 +34,31 @@ namespace WELNOVIA
                             }
                         case 1:
                             {
-                                string str = "02 01 00 02 00 01";
-                                ch2client.btnSendData(str);
+                                ch2client.btnSendData("02 01 00 02 00 01");
                                 ch2stage = 1;
                                 break;
                             }
                         case 2:
                             {
-                                string str1 = "02 03 03 E8 00 1D";
-                                ch2client.btnSendData(str1);
+                                ch2client.btnSendData("02 03 03 E8 00 1D");
                                 ch2stage = 2;
                                 break;
                             }
                         case 3:
                             {
-                                string str2 = "02 03 04 0A 00 19";
-                                ch2client.btnSendData(str2);
+                                ch2client.btnSendData("02 03 04 0A 00 19");
                                 ch2stage = 3;
                                 break;
                             }
                         case 4:
                             {
-                                string str3 = "02 01 00 02 00 01";
-                                ch2client.btnSendData(str3);
+                                ch2client.btnSendData("02 01 00 02 00 01");
                                 ch2stage = 5;
                                 break;
                             }
                         case 5:
                             {
-                                string str4 = "02 01 00 02 00 01";
-                                ch2client.btnSendData(str4);
+                                ch2client.btnSendData("02 01 00 02 00 01");
                                 ch2stage = 10;
                                 break;
                             }
@@ -303,8 +298,7 @@ namespace WELNOVIA
                 {
                     System.IO.Directory.CreateDirectory(str);
                 }
-                string str2 = string.Concat(str1, ".csv");
-                str = string.Concat(str, str2);
+                str = string.Concat(str, string.Concat(str1, ".csv"));
                 // The header is written only when the file does not exist yet. A StreamWriter with
                 // Encoding.UTF8 puts the UTF-8 byte order mark at the start of a new file and not
                 // when appending to a non-empty one, so the Chinese headers open correctly in
@@ -409,8 +403,7 @@ namespace WELNOVIA
                 {
                     System.IO.Directory.CreateDirectory(str);
                 }
-                string str2 = string.Concat(str1, ".csv");
-                str = string.Concat(str, str2);
+                str = string.Concat(str, string.Concat(str1, ".csv"));
                 if (!System.IO.File.Exists(str))
                 {
                     System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(str, true, Encoding.UTF8);
@@ -679,14 +672,12 @@ namespace WELNOVIA
         /// </summary>
         private void SetLeftCode()
         {
-            string machine = this.machine;
-            ConfigINI configINI = new ConfigINI("Model", machine);
+            ConfigINI configINI = new ConfigINI("Model", this.machine);
             configINI.IniWriteValue("Code", "CH1Code", this.CH1Code1.Text);
         }
         private void SetRightCode()
         {
-            string machine = this.machine;
-            ConfigINI configINI = new ConfigINI("Model", machine);
+            ConfigINI configINI = new ConfigINI("Model", this.machine);
             configINI.IniWriteValue("Code", "CH2Code", this.CH2Code.Text);
         }
         /// <summary>
@@ -762,8 +753,7 @@ namespace WELNOVIA
                         // Decoded with the system ANSI code page. The CRLF is removed before the
                         // length check, so a 12-character code sent with CRLF passes a length
                         // setting of 12.
-                        string text2 = System.Text.Encoding.Default.GetString(buff);
-                        string t = text2.Replace("\r\n", "");
+                        string t = System.Text.Encoding.Default.GetString(buff).Replace("\r\n", "");
 
                         log.MES_Logmsg(text + "   " + t);
                         string text3 = t.Length.ToString();
@@ -798,8 +788,7 @@ namespace WELNOVIA
         /// </summary>
         public void WriteCH1ProductCount()
         {
-            string str = machine;
-            ConfigINI Init = new ConfigINI("Model", str);
+            ConfigINI Init = new ConfigINI("Model", machine);
             Init.IniWriteValue("Count", "CH1Product", CH1Product.ToString());
             Init.IniWriteValue("Count", "CH1PassNum", CH1PassNum.ToString());
             Init.IniWriteValue("Count", "CH1FailNum", CH1FailNum.ToString());

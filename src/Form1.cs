@@ -353,8 +353,7 @@ namespace WELNOVIA
                                 {
                                     Uph();
                                     //CH1列表数量增加                                    
-                                    string machine = f1.machine;
-                                    ConfigINI _MachineModel = new ConfigINI("Model", machine);
+                                    ConfigINI _MachineModel = new ConfigINI("Model", f1.machine);
 
                                     // An empty INI value counts as 0. A non-numeric one makes
                                     // int.Parse throw, which the catch below reports before
@@ -700,8 +699,7 @@ namespace WELNOVIA
 
                                     if (ch2write == 0)
                                     {
-                                        string machine = f1.machine;
-                                        ConfigINI _MachineModel = new ConfigINI("Model", machine);
+                                        ConfigINI _MachineModel = new ConfigINI("Model", f1.machine);
 
 
                                         if (MESCHK.Text != "MES离线")
@@ -1106,8 +1104,7 @@ namespace WELNOVIA
                             {
                                 // Function 01 reads one coil at address 2. Its data byte tells
                                 // start (01) from standby (00).
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 ch1stage = 1;
                                 break;
                             }
@@ -1116,8 +1113,7 @@ namespace WELNOVIA
                                 // Reads 0x1D = 29 registers from 03E8. The reply is 3 header
                                 // bytes, 58 data bytes and 2 CRC bytes, which is 63 bytes, the 126
                                 // hex characters stage 2 waits for.
-                                string sendData = "01 03 03 E8 00 1D";//读取参数
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 03 03 E8 00 1D");//读取参数
                                 ch1stage = 2;
                                 break;
                             }
@@ -1125,8 +1121,7 @@ namespace WELNOVIA
                             {
                                 // Reads 0x19 = 25 registers from 040A. The reply is 3 + 50 + 2 =
                                 // 55 bytes, the 110 hex characters stage 3 waits for.
-                                string sendData = "01 03 04 0A 00 19";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 03 04 0A 00 19");
                                 ch1stage = 3;
                             }
                             break;
@@ -1134,15 +1129,13 @@ namespace WELNOVIA
                             {
                                 // Same coil read as step 1, but routed to stage 5, which records
                                 // the result once the coil reads back 00.
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 ch1stage = 5;// 表示该使能信号位
                                 break;
                             }
                         case 5:
                             {
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 // Stage 10 matches no case in CH1Stagenum, so this reply is
                                 // ignored.
                                 ch1stage = 10;// 表示该使能信号位
