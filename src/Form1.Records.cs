@@ -454,13 +454,13 @@ namespace WELNOVIA
             {
                 string str = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH1LeakPress.Text, CH1SmallLeak.Text);
                 string text = CH1Code.Text;
-                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + (string)text + "]: " + str;
+                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + text + "]: " + str;
             }
             if (CH == 2)
             {
                 string str = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH2LeakPress.Text, CH2SmallLeak.Text);
                 string text = CH2Code.Text;
-                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + (string)text + "]: " + str;
+                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + text + "]: " + str;
             }
         }
         /// <summary>

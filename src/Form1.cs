@@ -932,8 +932,8 @@ namespace WELNOVIA
             int lUnit = chparas.LUnit_index;
             // Each unit index takes one register in four hex digits. Example: index 2 becomes
             // "0002".
-            string pUnitStr = ((System.Convert.ToInt32(pUnit)).ToString("x4"));
-            string lUnitStr = ((System.Convert.ToInt32(lUnit)).ToString("x4"));
+            string pUnitStr = pUnit.ToString("x4");
+            string lUnitStr = lUnit.ToString("x4");
 
 
 
@@ -1036,8 +1036,8 @@ namespace WELNOVIA
             //压力单位
             int pUnit = chparas.PUnit_index;
             int lUnit = chparas.LUnit_index;
-            string pUnitStr = ((System.Convert.ToInt32(pUnit)).ToString("x4"));
-            string lUnitStr = ((System.Convert.ToInt32(lUnit)).ToString("x4"));
+            string pUnitStr = pUnit.ToString("x4");
+            string lUnitStr = lUnit.ToString("x4");
 
             // 要传输的数据
             string s1 = "10 03 EE 00 17 2E";
