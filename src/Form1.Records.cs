@@ -111,14 +111,14 @@ namespace WELNOVIA
             {
                 System.IO.Directory.CreateDirectory(path);
             }
-            string str1 = "";
+            string line = "";
             if (CH == 1)
             {
-                str1 = string.Concat("CH1 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH1LeakPress.Text, PressureUnit.Text, "泄漏量", CH1SmallLeak.Text, LeakUnit.Text, " \n");
+                line = string.Concat("CH1 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH1LeakPress.Text, PressureUnit.Text, "泄漏量", CH1SmallLeak.Text, LeakUnit.Text, " \n");
             }
             if (CH == 2)
             {
-                str1 = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH2LeakPress.Text, CH2PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, CH2LeakUnit.Text, " \n");
+                line = string.Concat("CH2 时间 ", DateTime.Now.ToString(), " 条形码 ", code, "测试压力", CH2LeakPress.Text, CH2PressureUnit.Text, "泄漏量", CH2SmallLeak.Text, CH2LeakUnit.Text, " \n");
             }
             // The "/" after a path ending in "\" still gives a valid Windows path. The file name
             // is the date, for example "2024-03-05.txt".
@@ -126,14 +126,14 @@ namespace WELNOVIA
             {
                 System.IO.FileStream fileStream = new System.IO.FileStream(string.Concat(path, "/", DateTime.Today.ToString("yyyy-MM-dd"), ".txt"), System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(fileStream);
-                streamWriter.WriteLine(str1);
+                streamWriter.WriteLine(line);
                 streamWriter.Close();
                 fileStream.Close();
                 return;
             }
             System.IO.FileStream fileStream1 = new System.IO.FileStream(string.Concat(path, "/", DateTime.Today.ToString("yyyy-MM-dd"), ".txt"), System.IO.FileMode.Append, System.IO.FileAccess.Write);
             System.IO.StreamWriter streamWriter1 = new System.IO.StreamWriter(fileStream1);
-            streamWriter1.WriteLine(str1);
+            streamWriter1.WriteLine(line);
             streamWriter1.Close();
             fileStream1.Close();
         }
@@ -146,7 +146,7 @@ namespace WELNOVIA
         {
             try
             {
-                string str = DateTime.Now.ToString("yyyyMMdd");
+                string date = DateTime.Now.ToString("yyyyMMdd");
                 if (string.IsNullOrEmpty(save.Path))
                 {
                     save.Path = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
@@ -175,8 +175,8 @@ namespace WELNOVIA
                 {
                     System.IO.Directory.CreateDirectory(path);
                 }
-                string str1 = string.Concat(CH.ToString(), "_", str, ".xls");
-                path = string.Concat(path, str1);
+                string fileName = string.Concat(CH.ToString(), "_", date, ".xls");
+                path = string.Concat(path, fileName);
                 Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
                 Microsoft.Office.Interop.Excel.Workbook workbook;
                 Microsoft.Office.Interop.Excel.Worksheet worksheet;
@@ -184,12 +184,12 @@ namespace WELNOVIA
                 // existing workbook.
                 if (!System.IO.File.Exists(path))
                 {
-                    Microsoft.Office.Interop.Excel.Application str2 = new Microsoft.Office.Interop.Excel.Application();
-                    Microsoft.Office.Interop.Excel.Workbooks workbooks = str2.Workbooks;
-                    Microsoft.Office.Interop.Excel.Workbook workbook1 = str2.Workbooks.Add(true);
-                    workbook1.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    workbook1.Close(Type.Missing, Type.Missing, Type.Missing);
-                    str2.Quit();
+                    Microsoft.Office.Interop.Excel.Application newFileApp = new Microsoft.Office.Interop.Excel.Application();
+                    Microsoft.Office.Interop.Excel.Workbooks workbooks = newFileApp.Workbooks;
+                    Microsoft.Office.Interop.Excel.Workbook newWorkbook = newFileApp.Workbooks.Add(true);
+                    newWorkbook.SaveAs(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                    newWorkbook.Close(Type.Missing, Type.Missing, Type.Missing);
+                    newFileApp.Quit();
                 }
                 workbook = application.Workbooks._Open(path, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                 worksheet = workbook.Sheets[1];
@@ -251,74 +251,74 @@ namespace WELNOVIA
         {
             try
             {
-                string str;
-                string str1 = DateTime.Now.ToString("yyyyMMdd");
+                string path;
+                string fileName = DateTime.Now.ToString("yyyyMMdd");
                 if (string.IsNullOrEmpty(save.Path))
                 {
-                    str = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "\\");
+                    path = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "\\");
                 }
                 else
                 {
-                    str = string.Concat(save.Path, "\\");
+                    path = string.Concat(save.Path, "\\");
                 }
                 if (IsSpot)
                 {
                     if (CH == 1)
                     {
-                        str = str + "离线OK\\";
-                        str1 = "1_" + str1;
+                        path = path + "离线OK\\";
+                        fileName = "1_" + fileName;
                     }
                     else if (CH == 2)
                     {
-                        str = str + "离线OK\\";
-                        str1 = "2_" + str1;
+                        path = path + "离线OK\\";
+                        fileName = "2_" + fileName;
                     }
                     else if (CH == 3)
                     {
-                        str = str + "离线OK\\";
-                        str1 = "3_" + str1;
+                        path = path + "离线OK\\";
+                        fileName = "3_" + fileName;
                     }
                 }
                 else if (CH == 1)
                 {
-                    str = str + "离线NG\\";
-                    str1 = "1_" + str1;
+                    path = path + "离线NG\\";
+                    fileName = "1_" + fileName;
                 }
                 else if (CH == 2)
                 {
-                    str = str + "离线NG\\";
-                    str1 = "2_" + str1;
+                    path = path + "离线NG\\";
+                    fileName = "2_" + fileName;
                 }
                 else
                 {
-                    str = str + "离线NG\\";
-                    str1 = "3_" + str1;
+                    path = path + "离线NG\\";
+                    fileName = "3_" + fileName;
                 }
-                if (!System.IO.Directory.Exists(str))
+                if (!System.IO.Directory.Exists(path))
                 {
-                    System.IO.Directory.CreateDirectory(str);
+                    System.IO.Directory.CreateDirectory(path);
                 }
-                str = string.Concat(str, string.Concat(str1, ".csv"));
+                path = string.Concat(path, string.Concat(fileName, ".csv"));
                 // The header is written only when the file does not exist yet. A StreamWriter with
                 // Encoding.UTF8 puts the UTF-8 byte order mark at the start of a new file and not
                 // when appending to a non-empty one, so the Chinese headers open correctly in
                 // Excel.
-                if (!System.IO.File.Exists(str))
+                if (!System.IO.File.Exists(path))
                 {
-                    System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(str, true, Encoding.UTF8);
+                    System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(path, true, Encoding.UTF8);
                     streamWriter.Write("时间,条形码,充气时间,平衡时间,测试时间,排气时间,测试压力,泄漏量,测试结果\r\n");
                     streamWriter.Flush();
                     streamWriter.Close();
                 }
-                System.IO.StreamWriter streamWriter1 = new System.IO.StreamWriter(str, true, Encoding.UTF8);
-                string str3 = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+                System.IO.StreamWriter streamWriter1 = new System.IO.StreamWriter(path, true, Encoding.UTF8);
+                string time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 // Only channels 1 and 2 write a data row. For other values the file is only
                 // created, with its header if new.
                 if (CH == 1)
                 {
                     // The tab before the barcode makes spreadsheet programs keep a long numeric
                     // barcode as text instead of turning it into a number.
-                    streamWriter1.Write(string.Concat(str3, ",\t", Form1.MesCh1Code, ","));
+                    streamWriter1.Write(string.Concat(time, ",\t", Form1.MesCh1Code, ","));
                     streamWriter1.Write(ch1params.FullTime + "s,");
                     streamWriter1.Write(ch1params.BalanTime + "s,");
                     streamWriter1.Write(ch1params.TestTime1 + "s,");
@@ -329,7 +329,7 @@ namespace WELNOVIA
                 }
                 if (CH == 2)
                 {
-                    streamWriter1.Write(string.Concat(str3, ",\t", Form1.MesCh2Code, ","));
+                    streamWriter1.Write(string.Concat(time, ",\t", Form1.MesCh2Code, ","));
                     streamWriter1.Write(ch2params.FullTime + "s,");
                     streamWriter1.Write(ch2params.BalanTime + "s,");
                     streamWriter1.Write(ch2params.TestTime1 + "s,");
@@ -356,66 +356,66 @@ namespace WELNOVIA
         {
             try
             {
-                string str;
-                string str1 = DateTime.Now.ToString("yyyyMMdd");
+                string path;
+                string fileName = DateTime.Now.ToString("yyyyMMdd");
                 if (string.IsNullOrEmpty(save.Path))
                 {
-                    str = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "\\");
+                    path = string.Concat(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "\\");
                 }
                 else
                 {
-                    str = string.Concat(save.Path, "\\");
+                    path = string.Concat(save.Path, "\\");
                 }
                 if (IsSpot)
                 {
                     if (CH == 1)
                     {
-                        str = str + "在线OK\\";
-                        str1 = "1_" + str1;
+                        path = path + "在线OK\\";
+                        fileName = "1_" + fileName;
                     }
                     else if (CH == 2)
                     {
-                        str = str + "在线OK\\";
-                        str1 = "2_" + str1;
+                        path = path + "在线OK\\";
+                        fileName = "2_" + fileName;
                     }
                     else
                     {
-                        str = str + "在线OK\\";
-                        str1 = "3_" + str1;
+                        path = path + "在线OK\\";
+                        fileName = "3_" + fileName;
                     }
                 }
                 else if (CH == 1)
                 {
-                    str = str + "在线NG\\";
-                    str1 = "1_" + str1;
+                    path = path + "在线NG\\";
+                    fileName = "1_" + fileName;
                 }
                 else if (CH == 2)
                 {
-                    str = str + "在线NG\\";
-                    str1 = "2_" + str1;
+                    path = path + "在线NG\\";
+                    fileName = "2_" + fileName;
                 }
                 else
                 {
-                    str = str + "在线NG\\";
-                    str1 = "3_" + str1;
+                    path = path + "在线NG\\";
+                    fileName = "3_" + fileName;
                 }
-                if (!System.IO.Directory.Exists(str))
+                if (!System.IO.Directory.Exists(path))
                 {
-                    System.IO.Directory.CreateDirectory(str);
+                    System.IO.Directory.CreateDirectory(path);
                 }
-                str = string.Concat(str, string.Concat(str1, ".csv"));
-                if (!System.IO.File.Exists(str))
+                path = string.Concat(path, string.Concat(fileName, ".csv"));
+                if (!System.IO.File.Exists(path))
                 {
-                    System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(str, true, Encoding.UTF8);
+                    System.IO.StreamWriter streamWriter = new System.IO.StreamWriter(path, true, Encoding.UTF8);
                     streamWriter.Write("时间,条形码,充气时间,平衡时间,测试时间,排气时间,测试压力,泄漏量,测试结果\r\n");
                     streamWriter.Flush();
                     streamWriter.Close();
                 }
-                System.IO.StreamWriter streamWriter1 = new System.IO.StreamWriter(str, true, Encoding.UTF8);
-                string str3 = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
+                System.IO.StreamWriter streamWriter1 = new System.IO.StreamWriter(path, true, Encoding.UTF8);
+                string time = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss");
                 if (CH == 1)
                 {
-                    streamWriter1.Write(string.Concat(str3, ",\t", Form1.MesCh1Code, ","));
+                    streamWriter1.Write(string.Concat(time, ",\t", Form1.MesCh1Code, ","));
                     streamWriter1.Write(ch1params.FullTime + "s,");
                     streamWriter1.Write(ch1params.BalanTime + "s,");
                     streamWriter1.Write(ch1params.TestTime1 + "s,");
@@ -426,7 +426,7 @@ namespace WELNOVIA
                 }
                 if (CH == 2)
                 {
-                    streamWriter1.Write(string.Concat(str3, ",\t", Form1.MesCh2Code, ","));
+                    streamWriter1.Write(string.Concat(time, ",\t", Form1.MesCh2Code, ","));
                     streamWriter1.Write(ch2params.FullTime + "s,");
                     streamWriter1.Write(ch2params.BalanTime + "s,");
                     streamWriter1.Write(ch2params.TestTime1 + "s,");
@@ -452,15 +452,15 @@ namespace WELNOVIA
         {
             if (CH == 1)
             {
-                string str = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH1LeakPress.Text, CH1SmallLeak.Text);
-                string text = CH1Code.Text;
-                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + text + "]: " + str;
+                string reply = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH1LeakPress.Text, CH1SmallLeak.Text);
+                string code = CH1Code.Text;
+                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + code + "]: " + reply;
             }
             if (CH == 2)
             {
-                string str = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH2LeakPress.Text, CH2SmallLeak.Text);
-                string text = CH2Code.Text;
-                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + text + "]: " + str;
+                string reply = MES_Method.CheckSpcApi(spc.URL, spc.LineName, spc.LaneNo, spc.StationName, spc.Version, spc.SpecificationCode, spc.ProdModel, spc.UserName, spc.Password, spc.EquipNo, spc.Barcode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CH2LeakPress.Text, CH2SmallLeak.Text);
+                string code = CH2Code.Text;
+                ChkINMsg.Text = "SPC:" + DateTime.Now.ToString("HH:mm:ss  ") + "[" + code + "]: " + reply;
             }
         }
         /// <summary>
@@ -485,8 +485,8 @@ namespace WELNOVIA
         {
             if (CH == 1)
             {
-                string text = MES_Method.TestCheckRuCode(Ghcheckin.URL, CH1Code.Text, Ghcheckin.FLOTNO);
-                log.MES_Logmsg(DateTime.Now.ToString() + "转换" + text);
+                string reply = MES_Method.TestCheckRuCode(Ghcheckin.URL, CH1Code.Text, Ghcheckin.FLOTNO);
+                log.MES_Logmsg(DateTime.Now.ToString() + "转换" + reply);
             }
         }
         /// <summary>
@@ -496,75 +496,75 @@ namespace WELNOVIA
         /// </summary>
         private void AddMES_CheckPass(int CH)
         {
-            Model.CH_PARAMS cH_PARAMS;
+            Model.CH_PARAMS chParams;
             if (CH == 1)
             {
-                cH_PARAMS = ch1params; 
+                chParams = ch1params; 
             }
             else
             {
-                cH_PARAMS = ch2params;
+                chParams = ch2params;
             }
-            Setup.JsonTestItem_CheckPass custom = new Setup.JsonTestItem_CheckPass
+            Setup.JsonTestItem_CheckPass pressureItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "压力"
             };
-            Setup.JsonTestItem_CheckPass custom2 = new Setup.JsonTestItem_CheckPass
+            Setup.JsonTestItem_CheckPass leakItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "泄漏量"
             };
 
-            Setup.JsonTestItem_CheckPass custom3 = new Setup.JsonTestItem_CheckPass
+            Setup.JsonTestItem_CheckPass pressureMaxItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "压力最大值",
-                ParameterValue = cH_PARAMS.FPtoplimit
+                ParameterValue = chParams.FPtoplimit
             }; 
-            Setup.JsonTestItem_CheckPass custom4 = new Setup.JsonTestItem_CheckPass
+            Setup.JsonTestItem_CheckPass pressureMinItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "压力最小值",
-                ParameterValue = cH_PARAMS.FPlowlimit
-            }; Setup.JsonTestItem_CheckPass custom5 = new Setup.JsonTestItem_CheckPass
+                ParameterValue = chParams.FPlowlimit
+            }; Setup.JsonTestItem_CheckPass leakMaxItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "泄漏量最大值",
-                ParameterValue = cH_PARAMS.Leaktoplimit
+                ParameterValue = chParams.Leaktoplimit
             }; 
-            Setup.JsonTestItem_CheckPass custom6 = new Setup.JsonTestItem_CheckPass
+            Setup.JsonTestItem_CheckPass leakMinItem = new Setup.JsonTestItem_CheckPass
             {
                 ParameterName = "泄漏量最小值",
-                ParameterValue = cH_PARAMS.Leaklowlimit
+                ParameterValue = chParams.Leaklowlimit
             };
             if (CH == 1)
             {
-                custom.ParameterValue =CH1LeakPress.Text;
-                custom2.ParameterValue = CH1SmallLeak.Text; 
+                pressureItem.ParameterValue =CH1LeakPress.Text;
+                leakItem.ParameterValue = CH1SmallLeak.Text; 
             }
             else if (CH == 2)
             {
-                custom.ParameterValue = CH2LeakPress.Text;
-                custom2.ParameterValue = CH2SmallLeak.Text;
+                pressureItem.ParameterValue = CH2LeakPress.Text;
+                leakItem.ParameterValue = CH2SmallLeak.Text;
             }
 
             // The items are sent in this order: the four limits first, then measured pressure and
             // measured leak.
             object[] tlist = new object[]
                 {
-                    custom3,
-                    custom4,
-                    custom5,
-                    custom6,
-                    custom,
-                    custom2
+                    pressureMaxItem,
+                    pressureMinItem,
+                    leakMaxItem,
+                    leakMinItem,
+                    pressureItem,
+                    leakItem
                 };
 
-            string text;
+            string reply;
             if (CH == 1)
             {
-                 text = MES_Method.PreProcessingCheckPass(messetting_pass,messetting.url, CH1Code1.Text.Trim(), CH1Tlight.Text.Trim(),tlist);
+                 reply = MES_Method.PreProcessingCheckPass(messetting_pass,messetting.url, CH1Code1.Text.Trim(), CH1Tlight.Text.Trim(),tlist);
 
                 // The reply counts as PASS only if it contains exactly "Result":"1" with no
                 // spaces. A reply such as "Result": "1" is shown as FAIL, and its full text goes
                 // to ChkINMsg.
-                if (text.Contains("\"Result\":\"1\""))
+                if (reply.Contains("\"Result\":\"1\""))
                 {
                     CH1MESStatus.Text = "PASS";
                     CH1MESStatus.ForeColor = System.Drawing.Color.Green;
@@ -573,14 +573,14 @@ namespace WELNOVIA
                 {
                     CH1MESStatus.Text = "FAIL";
                     CH1MESStatus.ForeColor = System.Drawing.Color.Red;
-                   ChkINMsg.Text = "CH1出站：" + text;
+                   ChkINMsg.Text = "CH1出站：" + reply;
                 }
             }
             else
             {
-                 text = MES_Method.PreProcessingCheckPass(messetting_pass,messetting.url, CH2Code.Text.Trim(), CH2Tlight.Text.Trim(), tlist);
+                 reply = MES_Method.PreProcessingCheckPass(messetting_pass,messetting.url, CH2Code.Text.Trim(), CH2Tlight.Text.Trim(), tlist);
 
-                if (text.Contains("\"Result\":\"1\""))
+                if (reply.Contains("\"Result\":\"1\""))
                 {
                     CH2MESStatus.Text = "PASS";
                     CH2MESStatus.ForeColor = System.Drawing.Color.Green;
@@ -589,7 +589,7 @@ namespace WELNOVIA
                 {
                     CH2MESStatus.Text = "FAIL";
                     CH2MESStatus.ForeColor = System.Drawing.Color.Red;
-                    ChkINMsg.Text = "CH2出站：" + text;
+                    ChkINMsg.Text = "CH2出站：" + reply;
                 }
 
             }
@@ -644,8 +644,8 @@ namespace WELNOVIA
 
             if (CH == 1)
             {
-                string[] str = new string[] { timeNow, MesCh1Code, CH1LeakPress.Text+PressureUnit.Text, CH1SmallLeak.Text + LeakUnit.Text, CH1Tlight.Text };
-                DataGridView1.Rows.Insert(0, new object[] { str[0], str[1], str[2], str[3], str[4] });
+                string[] row = new string[] { timeNow, MesCh1Code, CH1LeakPress.Text+PressureUnit.Text, CH1SmallLeak.Text + LeakUnit.Text, CH1Tlight.Text };
+                DataGridView1.Rows.Insert(0, new object[] { row[0], row[1], row[2], row[3], row[4] });
             }
             if (CH == 2)
             {
@@ -700,8 +700,8 @@ namespace WELNOVIA
                 return;
             }
             // int.Parse throws if the configured code length is not a number.
-            int num = int.Parse(this.CH1codeLeng.Text);
-            if (this.CH1Code1.TextLength == num && this.MESCHK.Text == "MES在线")
+            int codeLength = int.Parse(this.CH1codeLeng.Text);
+            if (this.CH1Code1.TextLength == codeLength && this.MESCHK.Text == "MES在线")
             {
                
             }
@@ -718,9 +718,9 @@ namespace WELNOVIA
             {
                 return;
             }
-            int num = int.Parse(this.CH2codeLeng.Text);
+            int codeLength = int.Parse(this.CH2codeLeng.Text);
             // MES is contacted only when online and the barcode has exactly the configured length.
-            if (this.CH2Code.Text.Length == num && this.MESCHK.Text == "MES在线")
+            if (this.CH2Code.Text.Length == codeLength && this.MESCHK.Text == "MES在线")
             {
                 AddGhMES_CheckPass(2);
             }
@@ -749,17 +749,17 @@ namespace WELNOVIA
                     CodePort1.Read(buff, 0, bytesToRead);
                     this.Invoke(new Action(delegate
                     {
-                        string text = DateTime.Now.ToString();
+                        string time = DateTime.Now.ToString();
                         // Decoded with the system ANSI code page. The CRLF is removed before the
                         // length check, so a 12-character code sent with CRLF passes a length
                         // setting of 12.
-                        string t = System.Text.Encoding.Default.GetString(buff).Replace("\r\n", "");
+                        string code = System.Text.Encoding.Default.GetString(buff).Replace("\r\n", "");
 
-                        log.MES_Logmsg(text + "   " + t);
-                        string text3 = t.Length.ToString();
-                        if (t.Length == int.Parse(this.CH1codeLeng.Text))
+                        log.MES_Logmsg(time + "   " + code);
+                        string text3 = code.Length.ToString();
+                        if (code.Length == int.Parse(this.CH1codeLeng.Text))
                         {
-                            this.CH1Code.Text = t;
+                            this.CH1Code.Text = code;
                             // The PLC is told the scan is complete only when the length matches. A
                             // wrong length only shows both lengths.
                             this.plc.wCH1扫码完成写入();
@@ -767,7 +767,7 @@ namespace WELNOVIA
                         }
                         else
                         {
-                            this.ChkINMsg.Text = "当前条形码长度为" + t.Length.ToString() + "     所设置的条码长度为" + this.CH1codeLeng.Text;
+                            this.ChkINMsg.Text = "当前条形码长度为" + code.Length.ToString() + "     所设置的条码长度为" + this.CH1codeLeng.Text;
                         }
                         // Bytes that arrived while this scan was being handled are dropped, so
                         // they do not join the next barcode.
@@ -793,25 +793,25 @@ namespace WELNOVIA
             Init.IniWriteValue("Count", "CH1PassNum", CH1PassNum.ToString());
             Init.IniWriteValue("Count", "CH1FailNum", CH1FailNum.ToString());
             Init.IniWriteValue("Count", "CH1ErrorNum", CH1ErrorNum.ToString());
-            int ch1sum;
+            int total;
             string ch1Sum = Init.IniReadValue("JS", "CH1Sum");
             string ch2Sum = Init.IniReadValue("JS", "CH2Sum");
             {
                 int _CH1Sum = string.IsNullOrEmpty(ch1Sum) ? 0 : int.Parse(ch1Sum);
                 int _CH2Sum = string.IsNullOrEmpty(ch2Sum) ? 0 : int.Parse(ch2Sum);
-                ch1sum = _CH1Sum + _CH2Sum;
+                total = _CH1Sum + _CH2Sum;
             }
-            string ch = ch1sum.ToString();
+            string totalText = total.ToString();
 
             string ch1PASS = Init.IniReadValue("JS", "CH1PASS");
             string ch2PASS = Init.IniReadValue("JS", "CH2PASS");
             int _CH1PASS = string.IsNullOrEmpty(ch1PASS) ? 0 : int.Parse(ch1PASS);
             int _CH2PASS = string.IsNullOrEmpty(ch2PASS) ? 0 : int.Parse(ch2PASS);
 
-            string TotalYield = (_CH1PASS + _CH2PASS).ToString();
+            string passText = (_CH1PASS + _CH2PASS).ToString();
 
-            CH1ProductNumber.Text = ch;
-            CH1PassNumber.Text = TotalYield;
+            CH1ProductNumber.Text = totalText;
+            CH1PassNumber.Text = passText;
             // Fails are shown as total minus passes, not as the saved CH1FailNum. For example, 50
             // total and 47 passed shows 3.
             CH1FailNumber.Text = (int.Parse(CH1ProductNumber.Text) - int.Parse(CH1PassNumber.Text)).ToString();
