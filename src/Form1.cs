@@ -864,11 +864,11 @@ namespace WELNOVIA
 
         public void dianjianData(string CH)
         {
-            ReadConfig bb = new ReadConfig();
+            ReadConfig readConfig = new ReadConfig();
 
             // Builds the frame from parameter set (1, 3). The layout must stay identical to the
             // one in TestokData.
-            WELNOVIA.Model.CH_PARAMS chparas = bb.ReadParameters(1, 3);
+            WELNOVIA.Model.CH_PARAMS chparas = readConfig.ReadParameters(1, 3);
 
 
             // Times are multiplied by ten and sent as whole numbers, one register each. Example:
@@ -960,10 +960,10 @@ namespace WELNOVIA
             {
                 // Slave address 01 selects channel 1's tester. While the link is down nothing is
                 // sent and the stage is left unchanged.
-                string Ch = "01 " + s1;
+                string frame = "01 " + s1;
                 if (ch1client.IsConnect)
                 {
-                    f1.ch1client.btnSendData(Ch);
+                    f1.ch1client.btnSendData(frame);
                     // Stage 10 matches no parser case, so the write acknowledgement is ignored
                     // until a poll step sets a new stage.
                     f1.ch1stage = 10;
@@ -971,20 +971,20 @@ namespace WELNOVIA
             }
             if (CH == "2")
             {
-                string Ch = "02 " + s1;
+                string frame = "02 " + s1;
                 if (ch2client.IsConnect)
                 {
-                    f1.ch2client.btnSendData(Ch);
+                    f1.ch2client.btnSendData(frame);
                     f1.ch2stage = 10;
                 }
             }
         }
         public void TestokData(string CH)
         {
-            ReadConfig bb = new ReadConfig();
+            ReadConfig readConfig = new ReadConfig();
 
             // Same frame as dianjianData, but built from parameter set (1, 1).
-            WELNOVIA.Model.CH_PARAMS chparas = bb.ReadParameters(1, 1);
+            WELNOVIA.Model.CH_PARAMS chparas = readConfig.ReadParameters(1, 1);
 
 
             double r1 = Convert.ToDouble(chparas.FullTime) * 10;
@@ -1059,19 +1059,19 @@ namespace WELNOVIA
             s1 += lUnitStr;
             if (CH == "1")
             {
-                string Ch = "01 " + s1;
+                string frame = "01 " + s1;
                 if (ch1client.IsConnect)
                 {
-                    f1.ch1client.btnSendData(Ch);
+                    f1.ch1client.btnSendData(frame);
                     f1.ch1stage = 10;
                 }
             }
             if (CH == "2")
             {
-                string Ch = "02 " + s1;
+                string frame = "02 " + s1;
                 if (ch2client.IsConnect)
                 {
-                    f1.ch2client.btnSendData(Ch);
+                    f1.ch2client.btnSendData(frame);
                     f1.ch2stage = 10;
                 }
             }
