@@ -242,12 +242,12 @@ namespace WELNOVIA
             }
         }
         /// <summary>
-        /// Writes the offline CSV log. IsSpot picks the 离线OK folder and otherwise the 离线NG folder.
+        /// Writes the offline CSV log. IsPass picks the 离线OK folder and otherwise the 离线NG folder.
         /// The file is "{CH}_{yyyyMMdd}.csv", for example "1_20240305.csv". In the NG folder any CH
         /// other than 1 or 2 gets the "3_" prefix. In the OK folder a CH outside 1 to 3 gets no
         /// prefix.
         /// </summary>
-        private void AddCSVLiXianNg(int CH, bool IsSpot)
+        private void AddCSVLiXianNg(int CH, bool IsPass)
         {
             try
             {
@@ -261,7 +261,7 @@ namespace WELNOVIA
                 {
                     path = string.Concat(save.Path, "\\");
                 }
-                if (IsSpot)
+                if (IsPass)
                 {
                     if (CH == 1)
                     {
@@ -352,7 +352,7 @@ namespace WELNOVIA
         /// rules as the offline log, except that in the OK folder every CH other than 1 or 2 also
         /// gets "3_".
         /// </summary>
-        private void AddCSV(int CH, bool IsSpot)
+        private void AddCSV(int CH, bool IsPass)
         {
             try
             {
@@ -366,7 +366,7 @@ namespace WELNOVIA
                 {
                     path = string.Concat(save.Path, "\\");
                 }
-                if (IsSpot)
+                if (IsPass)
                 {
                     if (CH == 1)
                     {
