@@ -353,8 +353,7 @@ namespace WELNOVIA
                                 {
                                     Uph();
                                     //CH1列表数量增加                                    
-                                    string machine = f1.machine;
-                                    ConfigINI _MachineModel = new ConfigINI("Model", machine);
+                                    ConfigINI _MachineModel = new ConfigINI("Model", f1.machine);
 
                                     // An empty INI value counts as 0. A non-numeric one makes
                                     // int.Parse throw, which the catch below reports before
@@ -700,8 +699,7 @@ namespace WELNOVIA
 
                                     if (ch2write == 0)
                                     {
-                                        string machine = f1.machine;
-                                        ConfigINI _MachineModel = new ConfigINI("Model", machine);
+                                        ConfigINI _MachineModel = new ConfigINI("Model", f1.machine);
 
 
                                         if (MESCHK.Text != "MES离线")
@@ -866,11 +864,11 @@ namespace WELNOVIA
 
         public void dianjianData(string CH)
         {
-            ReadConfig bb = new ReadConfig();
+            ReadConfig readConfig = new ReadConfig();
 
             // Builds the frame from parameter set (1, 3). The layout must stay identical to the
             // one in TestokData.
-            WELNOVIA.Model.CH_PARAMS chparas = bb.ReadParameters(1, 3);
+            WELNOVIA.Model.CH_PARAMS chparas = readConfig.ReadParameters(1, 3);
 
 
             // Times are multiplied by ten and sent as whole numbers, one register each. Example:
@@ -934,8 +932,8 @@ namespace WELNOVIA
             int lUnit = chparas.LUnit_index;
             // Each unit index takes one register in four hex digits. Example: index 2 becomes
             // "0002".
-            string pUnitStr = ((System.Convert.ToInt32(pUnit)).ToString("x4"));
-            string lUnitStr = ((System.Convert.ToInt32(lUnit)).ToString("x4"));
+            string pUnitStr = pUnit.ToString("x4");
+            string lUnitStr = lUnit.ToString("x4");
 
 
 
@@ -962,10 +960,10 @@ namespace WELNOVIA
             {
                 // Slave address 01 selects channel 1's tester. While the link is down nothing is
                 // sent and the stage is left unchanged.
-                string Ch = "01 " + s1;
+                string frame = "01 " + s1;
                 if (ch1client.IsConnect)
                 {
-                    f1.ch1client.btnSendData(Ch);
+                    f1.ch1client.btnSendData(frame);
                     // Stage 10 matches no parser case, so the write acknowledgement is ignored
                     // until a poll step sets a new stage.
                     f1.ch1stage = 10;
@@ -973,20 +971,20 @@ namespace WELNOVIA
             }
             if (CH == "2")
             {
-                string Ch = "02 " + s1;
+                string frame = "02 " + s1;
                 if (ch2client.IsConnect)
                 {
-                    f1.ch2client.btnSendData(Ch);
+                    f1.ch2client.btnSendData(frame);
                     f1.ch2stage = 10;
                 }
             }
         }
         public void TestokData(string CH)
         {
-            ReadConfig bb = new ReadConfig();
+            ReadConfig readConfig = new ReadConfig();
 
             // Same frame as dianjianData, but built from parameter set (1, 1).
-            WELNOVIA.Model.CH_PARAMS chparas = bb.ReadParameters(1, 1);
+            WELNOVIA.Model.CH_PARAMS chparas = readConfig.ReadParameters(1, 1);
 
 
             double r1 = Convert.ToDouble(chparas.FullTime) * 10;
@@ -1038,8 +1036,8 @@ namespace WELNOVIA
             //压力单位
             int pUnit = chparas.PUnit_index;
             int lUnit = chparas.LUnit_index;
-            string pUnitStr = ((System.Convert.ToInt32(pUnit)).ToString("x4"));
-            string lUnitStr = ((System.Convert.ToInt32(lUnit)).ToString("x4"));
+            string pUnitStr = pUnit.ToString("x4");
+            string lUnitStr = lUnit.ToString("x4");
 
             // 要传输的数据
             string s1 = "10 03 EE 00 17 2E";
@@ -1061,19 +1059,19 @@ namespace WELNOVIA
             s1 += lUnitStr;
             if (CH == "1")
             {
-                string Ch = "01 " + s1;
+                string frame = "01 " + s1;
                 if (ch1client.IsConnect)
                 {
-                    f1.ch1client.btnSendData(Ch);
+                    f1.ch1client.btnSendData(frame);
                     f1.ch1stage = 10;
                 }
             }
             if (CH == "2")
             {
-                string Ch = "02 " + s1;
+                string frame = "02 " + s1;
                 if (ch2client.IsConnect)
                 {
-                    f1.ch2client.btnSendData(Ch);
+                    f1.ch2client.btnSendData(frame);
                     f1.ch2stage = 10;
                 }
             }
@@ -1106,8 +1104,7 @@ namespace WELNOVIA
                             {
                                 // Function 01 reads one coil at address 2. Its data byte tells
                                 // start (01) from standby (00).
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 ch1stage = 1;
                                 break;
                             }
@@ -1116,8 +1113,7 @@ namespace WELNOVIA
                                 // Reads 0x1D = 29 registers from 03E8. The reply is 3 header
                                 // bytes, 58 data bytes and 2 CRC bytes, which is 63 bytes, the 126
                                 // hex characters stage 2 waits for.
-                                string sendData = "01 03 03 E8 00 1D";//读取参数
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 03 03 E8 00 1D");//读取参数
                                 ch1stage = 2;
                                 break;
                             }
@@ -1125,8 +1121,7 @@ namespace WELNOVIA
                             {
                                 // Reads 0x19 = 25 registers from 040A. The reply is 3 + 50 + 2 =
                                 // 55 bytes, the 110 hex characters stage 3 waits for.
-                                string sendData = "01 03 04 0A 00 19";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 03 04 0A 00 19");
                                 ch1stage = 3;
                             }
                             break;
@@ -1134,15 +1129,13 @@ namespace WELNOVIA
                             {
                                 // Same coil read as step 1, but routed to stage 5, which records
                                 // the result once the coil reads back 00.
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 ch1stage = 5;// 表示该使能信号位
                                 break;
                             }
                         case 5:
                             {
-                                string sendData = "01 01 00 02 00 01";
-                                ch1client.btnSendData(sendData);
+                                ch1client.btnSendData("01 01 00 02 00 01");
                                 // Stage 10 matches no case in CH1Stagenum, so this reply is
                                 // ignored.
                                 ch1stage = 10;// 表示该使能信号位
