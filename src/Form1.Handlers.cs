@@ -112,42 +112,42 @@ namespace WELNOVIA
                 }
                 string inipath = f1.machine;
                 ConfigINI ii = new ConfigINI("Model", inipath);
-                string Pressmax = ii.IniReadValue("Press", "PressMax");
+                string pressMaxText = ii.IniReadValue("Press", "PressMax");
                 // An empty INI entry means 0, but a non-numeric one throws and ends the load.
-                if (string.IsNullOrEmpty(Pressmax))
+                if (string.IsNullOrEmpty(pressMaxText))
                 {
                     PressMax = 0;
                 }
                 else
                 {
-                    PressMax = Convert.ToDouble(Pressmax);
+                    PressMax = Convert.ToDouble(pressMaxText);
                 }
-                string Pressmin = ii.IniReadValue("Press", "PressMin");
-                if (string.IsNullOrEmpty(Pressmin))
+                string pressMinText = ii.IniReadValue("Press", "PressMin");
+                if (string.IsNullOrEmpty(pressMinText))
                 {
                     PressMin = 0;
                 }
                 else
                 {
-                    PressMin = Convert.ToDouble(Pressmin);
+                    PressMin = Convert.ToDouble(pressMinText);
                 }
-                string PressingTimemax = ii.IniReadValue("Press", "PressingTimeMax");
-                if (string.IsNullOrEmpty(PressingTimemax))
+                string pressingTimeMaxText = ii.IniReadValue("Press", "PressingTimeMax");
+                if (string.IsNullOrEmpty(pressingTimeMaxText))
                 {
                     PressingTimeMax = 0;
                 }
                 else
                 {
-                    PressingTimeMax = Convert.ToDouble(PressingTimemax);
+                    PressingTimeMax = Convert.ToDouble(pressingTimeMaxText);
                 }
-                string PressingTimemin = ii.IniReadValue("Press", "PressingTimeMin");
-                if (string.IsNullOrEmpty(PressingTimemin))
+                string pressingTimeMinText = ii.IniReadValue("Press", "PressingTimeMin");
+                if (string.IsNullOrEmpty(pressingTimeMinText))
                 {
                     PressingTimeMin = 0;
                 }
                 else
                 {
-                    PressingTimeMin = Convert.ToDouble(PressingTimemin);
+                    PressingTimeMin = Convert.ToDouble(pressingTimeMinText);
                 }
                 //读取MES
                 messetting = ra.ReadMES();
@@ -294,15 +294,15 @@ namespace WELNOVIA
         private void MachineStart_Tick(object sender, EventArgs e)
         {
             int i;
-            int fg = 0;
+            int anyFlag = 0;
             // Flags 1 to 4 are checked, but only 1 and 2 start anything. The timer stops itself
             // once no flag is set.
             for (i = 1; i < 5; i++)
             {
                 if (chXstartflag[i] == 1)
-                    fg = 1;
+                    anyFlag = 1;
             }
-            if (fg == 0)
+            if (anyFlag == 0)
             {
 
                 MachineStart.Stop();
@@ -370,8 +370,8 @@ namespace WELNOVIA
 
                 if (itemText == "MES在线/离线")//可见
                 {
-                    Save save = new Save();
-                    OpenForm(save);
+                    Save saveForm = new Save();
+                    OpenForm(saveForm);
                 }
                 if (itemText == "查看UPH")//可见
                 {
@@ -942,9 +942,9 @@ namespace WELNOVIA
         {
             if (this.PreSerialPort1.IsOpen)
             {
-                string instr1 = "73 74 61 72 74";
-                byte[] outdata1 = StrtoHexbyte(instr1);
-                this.PreSerialPort1.Write(outdata1, 0, outdata1.Length);
+                string instr = "73 74 61 72 74";
+                byte[] outdata = StrtoHexbyte(instr);
+                this.PreSerialPort1.Write(outdata, 0, outdata.Length);
             }
         }
 
@@ -1117,51 +1117,51 @@ namespace WELNOVIA
         private void DaoJiShi_Tick(object sender, EventArgs e)
         {
             // All four labels must hold whole numbers, or int.Parse throws inside the timer tick.
-            int chin = int.Parse(CH1chongqi.Text);
-            int Pin = int.Parse(ch1pingheng.Text);
-            int NUM1in = int.Parse(ch1jiancei.Text);
-            int NUM11in = int.Parse(ch1paiqi.Text);
+            int chongqi = int.Parse(CH1chongqi.Text);
+            int pingheng = int.Parse(ch1pingheng.Text);
+            int jiancei = int.Parse(ch1jiancei.Text);
+            int paiqi = int.Parse(ch1paiqi.Text);
             // Each tick counts down the first non-zero phase: chongqi, then pingheng, then
             // jiancei, then paiqi. When a phase reaches 0, the next phase is decremented in the
             // same tick. For example, chongqi 1 and pingheng 2 become 0 and 1 after one tick.
-            if (chin > 0)
+            if (chongqi > 0)
             {
-                chin--;
-                CH1chongqi.Text = chin.ToString();
+                chongqi--;
+                CH1chongqi.Text = chongqi.ToString();
             }
-            if (chin == 0)
+            if (chongqi == 0)
             {
                 CH1chongqi.Text = "0";
-                if (Pin > 0)
+                if (pingheng > 0)
                 {
-                    Pin--;
-                    ch1pingheng.Text = Pin.ToString();
+                    pingheng--;
+                    ch1pingheng.Text = pingheng.ToString();
                 }
-                if (Pin == 0)
+                if (pingheng == 0)
                 {
                     CH1chongqi.Text = "0";
                     ch1pingheng.Text = "0";
-                    if (NUM1in > 0)
+                    if (jiancei > 0)
                     {
-                        NUM1in--;
-                        ch1jiancei.Text = NUM1in.ToString();
+                        jiancei--;
+                        ch1jiancei.Text = jiancei.ToString();
                     }
 
                 }
-                if (NUM1in == 0)
+                if (jiancei == 0)
                 {
                     CH1chongqi.Text = "0";
                     ch1pingheng.Text = "0";
                     ch1jiancei.Text = "0";
-                    if (NUM11in > 0)
+                    if (paiqi > 0)
                     {
-                        NUM11in--;
-                        ch1paiqi.Text = NUM11in.ToString();
+                        paiqi--;
+                        ch1paiqi.Text = paiqi.ToString();
                     }
                 }
                 // TestTime and Stop run once the last phase is 0. A result shown in the same tick
                 // can make both run a second time.
-                if (NUM11in == 0)
+                if (paiqi == 0)
                 {
                     TestTime();
                     DaoJiShi.Stop();

@@ -28,7 +28,7 @@ namespace WELNOVIA
         {
             // The shift this unit belongs to, by its start: "08:00" for the day shift (08:00 to
             // 20:00), otherwise "20:00" for the night shift.
-            string now = DateTime.Now.Hour >= 8 && DateTime.Now.Hour < 20 ? "08:00" : "20:00";
+            string shiftStart = DateTime.Now.Hour >= 8 && DateTime.Now.Hour < 20 ? "08:00" : "20:00";
 
             string nowhour = DateTime.Now.ToString("HH");
 
@@ -39,12 +39,12 @@ namespace WELNOVIA
             #region 8点和20点时清除当班数值
             // [UPH] shift keeps the last shift counted, dated by its start (a night shift by its
             // evening), so only the first unit of a new shift clears that shift's hours.
-            string shift = DateTime.Now.AddHours(-8).ToString("yyyy-MM-dd ") + now;
+            string shift = DateTime.Now.AddHours(-8).ToString("yyyy-MM-dd ") + shiftStart;
             bool newshift = iniHelper.IniReadValue("UPH", "shift") != shift;
             iniHelper.IniWriteValue("UPH", "shift", shift);
             // Day shift reset clears hours 8 to 19 before the switch below, so the shift's first
             // unit lands in a freshly zeroed hour and leaves it at 1.
-            if (now == "08:00" && newshift)
+            if (shiftStart == "08:00" && newshift)
             {
                 UPH8 = 0;
                 iniHelper.IniWriteValue("UPH", "uph8", UPH8.ToString());
@@ -83,7 +83,7 @@ namespace WELNOVIA
                 iniHelper.IniWriteValue("UPH", "uph19", UPH19.ToString());
             }
             // Night shift reset clears hours 20 to 24 and 0 to 7.
-            if (now == "20:00" && newshift)
+            if (shiftStart == "20:00" && newshift)
             {
                 UPH20 = 0;
                 iniHelper.IniWriteValue("UPH", "uph20", UPH20.ToString());
@@ -539,8 +539,8 @@ namespace WELNOVIA
             try
             {
                 string path = Form1.f1.machine;
-                var iniHelpe1 = new ConfigINI("Model", path);
-                string sum1 = iniHelpe1.IniReadValue("JS", "CH1Sum");
+                var iniHelper = new ConfigINI("Model", path);
+                string sum1 = iniHelper.IniReadValue("JS", "CH1Sum");
 
                 if (sum1 == "")
                 {
@@ -551,7 +551,7 @@ namespace WELNOVIA
                     CH1Sum = int.Parse(sum1);
                 }
 
-                string sum2 = iniHelpe1.IniReadValue("JS", "CH2Sum");
+                string sum2 = iniHelper.IniReadValue("JS", "CH2Sum");
                 if (sum2 == "")
                 {
                     CH2Sum = 0;
@@ -561,24 +561,24 @@ namespace WELNOVIA
                     CH2Sum = int.Parse(sum2);
                 }
 
-                string sum3 = iniHelpe1.IniReadValue("JS", "CH1PASS");
-                if (sum3 == "")
+                string pass1 = iniHelper.IniReadValue("JS", "CH1PASS");
+                if (pass1 == "")
                 {
                     CH1PASS = 0;
                 }
                 else
                 {
-                    CH1PASS = int.Parse(sum3);
+                    CH1PASS = int.Parse(pass1);
                 }
 
-                string sum4 = iniHelpe1.IniReadValue("JS", "CH2PASS");
-                if (sum4 == "")
+                string pass2 = iniHelper.IniReadValue("JS", "CH2PASS");
+                if (pass2 == "")
                 {
                     CH2PASS = 0;
                 }
                 else
                 {
-                    CH2PASS = int.Parse(sum4);
+                    CH2PASS = int.Parse(pass2);
                 }
 
 
@@ -780,22 +780,22 @@ namespace WELNOVIA
                     PreSerialPort1.Read(buff, 0, n);//读取数据并存入缓存buffer
                     this.Invoke(new Action(delegate
                     {
-                        string revStr = DateTime.Now.ToString();
+                        string timeStr = DateTime.Now.ToString();
                         // Decoded with the system ANSI code page. CRLF is removed, so only the
                         // bare barcode is length-checked.
                         string receStr = Encoding.Default.GetString(buff);
-                        string str = receStr.Replace("\r\n", "");
+                        string barcode = receStr.Replace("\r\n", "");
 
-                        log.MES_Logmsg(revStr + "   " + str);
-                        string len = str.Length.ToString();
+                        log.MES_Logmsg(timeStr + "   " + barcode);
+                        string len = barcode.Length.ToString();
 
 
 
                         // Only an exact length match is taken as a CH2 barcode. The PLC is told
                         // the scan is complete only in that case.
-                        if (str.Length == int.Parse(CH2codeLeng.Text))
+                        if (barcode.Length == int.Parse(CH2codeLeng.Text))
                         {
-                            CH2Code.Text = str; //显示条码
+                            CH2Code.Text = barcode; //显示条码
                             plc.wCH2扫码完成写入();
                             ChkINMsg.Text = "CH2扫码完成";
 
@@ -803,7 +803,7 @@ namespace WELNOVIA
                         }
                         else
                         {
-                            ChkINMsg.Text = "当前条形码长度为" + str.Length.ToString() + "     所设置的条码长度为" + CH2codeLeng.Text;
+                            ChkINMsg.Text = "当前条形码长度为" + barcode.Length.ToString() + "     所设置的条码长度为" + CH2codeLeng.Text;
                         }
                         // Drops anything that arrived after the read, so a second frame from the
                         // same burst is not processed.
