@@ -110,8 +110,7 @@ namespace WELNOVIA
                 {
                     PLCRun.BackColor = Color.Red;
                 }
-                string inipath = f1.machine;
-                ConfigINI ii = new ConfigINI("Model", inipath);
+                ConfigINI ii = new ConfigINI("Model", f1.machine);
                 string pressMaxText = ii.IniReadValue("Press", "PressMax");
                 // An empty INI entry means 0, but a non-numeric one throws and ends the load.
                 if (string.IsNullOrEmpty(pressMaxText))
@@ -185,8 +184,7 @@ namespace WELNOVIA
         /// <param name="e"></param>
         private void DayTime_Tick(object sender, EventArgs e)
         {
-            string f = DateTime.Now.ToString("HH:mm:ss");
-            Now.Text = f;
+            Now.Text = DateTime.Now.ToString("HH:mm:ss");
             curveend = DateTime.Now.Ticks;
             TimeSpan ts1 = new TimeSpan(curvestart);
             TimeSpan ts2 = new TimeSpan(curveend);
@@ -514,8 +512,7 @@ namespace WELNOVIA
             int NG1, NG2, NG3;
             NG1 = 0; NG2 = 0; NG3 = 0;
             string[] NGMESData;
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             // The counters are reloaded from the INI on every call, so the INI stays the running
             // total. A missing or empty value counts as 0; a non-numeric one makes int.Parse throw
             // before any file is read.
@@ -760,8 +757,7 @@ namespace WELNOVIA
         void WirteSpotTime(int CH)
         {
 
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             if (CH == 1)
             {
                 // Stored as raw ticks so ReadSpotTime can restore it exactly with Convert.ToInt64.
@@ -776,8 +772,7 @@ namespace WELNOVIA
 
         void ReadSpotTime()
         {
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             string val1 = ii.IniReadValue("Time", "ch1spotstart");
             // With no stored start time, the current time is used. Values are kept as DateTime
             // ticks, matching what WirteSpotTime writes.
@@ -810,11 +805,9 @@ namespace WELNOVIA
                 // between 1 and 2. A value other than 1 or 2 sends nothing.
                 if (CH_Press == 1)
                 {
-                    string sendstr;
-                    sendstr = "01 03 00 50 00 02";
                     byte[] sendbyte;
                     //发送，需要做crc16校验
-                    sendbyte = portcomm.SendData(sendstr);
+                    sendbyte = portcomm.SendData("01 03 00 50 00 02");
                     //字符串没数据，为空。
                     if (sendbyte.Length != 0)
                     {
@@ -823,11 +816,9 @@ namespace WELNOVIA
                 }
                 else if (CH_Press == 2)
                 {
-                    string sendstr;
-                    sendstr = "01 03 02 44 00 02";
                     byte[] sendbyte;
                     //发送，需要做crc16校验
-                    sendbyte = portcomm.SendData(sendstr);
+                    sendbyte = portcomm.SendData("01 03 02 44 00 02");
                     //字符串没数据，为空。
                     if (sendbyte.Length != 0)
                     {
@@ -861,8 +852,7 @@ namespace WELNOVIA
                     //此处用到invoke是因为文本框不支持跨线程赋值，所以需要使用invoke
                     this.Invoke(new Action(() =>
                     {
-                        string s = comm.ByteToHexStr(buff);
-                        WritePLCPress(s);
+                        WritePLCPress(comm.ByteToHexStr(buff));
                         PressPort.DiscardInBuffer();//清除缓存
                     }));
                 }
@@ -933,8 +923,7 @@ namespace WELNOVIA
             {
                 // The same command bytes go to both scanner ports. Nothing is sent if a port is
                 // not open.
-                string instr = "73 74 61 72 74";
-                byte[] outdata = StrtoHexbyte(instr);
+                byte[] outdata = StrtoHexbyte("73 74 61 72 74");
                 this.CodePort1.Write(outdata, 0, outdata.Length);
             }
         }
@@ -942,8 +931,7 @@ namespace WELNOVIA
         {
             if (this.PreSerialPort1.IsOpen)
             {
-                string instr = "73 74 61 72 74";
-                byte[] outdata = StrtoHexbyte(instr);
+                byte[] outdata = StrtoHexbyte("73 74 61 72 74");
                 this.PreSerialPort1.Write(outdata, 0, outdata.Length);
             }
         }
@@ -1038,8 +1026,7 @@ namespace WELNOVIA
             // As in Pretimre_Tick, the frame is sent only while the port is open.
             if (this.PreSerialPort1.IsOpen)
             {
-                string instr = "01 04 0000 0002 71CB";
-                byte[] outdata = StrtoHexbyte(instr);
+                byte[] outdata = StrtoHexbyte("01 04 0000 0002 71CB");
                 this.PreSerialPort1.Write(outdata, 0, outdata.Length);
             }
 
@@ -1053,16 +1040,14 @@ namespace WELNOVIA
         {
             // Runs on every keystroke, so the INI always holds the box's current text, including
             // partial or empty values.
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             ii.IniWriteValue("codeleng", "CH1codeleng", CH1codeLeng.Text);
 
         }
 
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             ii.IniWriteValue("codeleng", "CH2codeleng", CH2codeLeng.Text);
         }
 

@@ -33,9 +33,7 @@ namespace WELNOVIA
             string nowhour = DateTime.Now.ToString("HH");
 
 
-            string path = Form1.f1.machine;
-
-            var iniHelper = new ConfigINI("Model", path);
+            var iniHelper = new ConfigINI("Model", Form1.f1.machine);
             #region 8点和20点时清除当班数值
             // [UPH] shift keeps the last shift counted, dated by its start (a night shift by its
             // evening), so only the first unit of a new shift clears that shift's hours.
@@ -538,8 +536,7 @@ namespace WELNOVIA
         {
             try
             {
-                string path = Form1.f1.machine;
-                var iniHelper = new ConfigINI("Model", path);
+                var iniHelper = new ConfigINI("Model", Form1.f1.machine);
                 string sum1 = iniHelper.IniReadValue("JS", "CH1Sum");
 
                 if (sum1 == "")
@@ -783,8 +780,7 @@ namespace WELNOVIA
                         string timeStr = DateTime.Now.ToString();
                         // Decoded with the system ANSI code page. CRLF is removed, so only the
                         // bare barcode is length-checked.
-                        string receStr = Encoding.Default.GetString(buff);
-                        string barcode = receStr.Replace("\r\n", "");
+                        string barcode = Encoding.Default.GetString(buff).Replace("\r\n", "");
 
                         log.MES_Logmsg(timeStr + "   " + barcode);
                         string len = barcode.Length.ToString();
@@ -834,8 +830,7 @@ namespace WELNOVIA
             if (PreSerialPort1.IsOpen)
             {
 
-                string sendData = "01 04 0000 0002 71CB";
-                byte[] data = StrtoHexbyte(sendData);
+                byte[] data = StrtoHexbyte("01 04 0000 0002 71CB");
                 PreSerialPort1.Write(data, 0, data.Length);
 
             }
