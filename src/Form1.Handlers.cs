@@ -110,44 +110,43 @@ namespace WELNOVIA
                 {
                     PLCRun.BackColor = Color.Red;
                 }
-                string inipath = f1.machine;
-                ConfigINI ii = new ConfigINI("Model", inipath);
-                string Pressmax = ii.IniReadValue("Press", "PressMax");
+                ConfigINI ii = new ConfigINI("Model", f1.machine);
+                string pressMaxText = ii.IniReadValue("Press", "PressMax");
                 // An empty INI entry means 0, but a non-numeric one throws and ends the load.
-                if (string.IsNullOrEmpty(Pressmax))
+                if (string.IsNullOrEmpty(pressMaxText))
                 {
                     PressMax = 0;
                 }
                 else
                 {
-                    PressMax = Convert.ToDouble(Pressmax);
+                    PressMax = Convert.ToDouble(pressMaxText);
                 }
-                string Pressmin = ii.IniReadValue("Press", "PressMin");
-                if (string.IsNullOrEmpty(Pressmin))
+                string pressMinText = ii.IniReadValue("Press", "PressMin");
+                if (string.IsNullOrEmpty(pressMinText))
                 {
                     PressMin = 0;
                 }
                 else
                 {
-                    PressMin = Convert.ToDouble(Pressmin);
+                    PressMin = Convert.ToDouble(pressMinText);
                 }
-                string PressingTimemax = ii.IniReadValue("Press", "PressingTimeMax");
-                if (string.IsNullOrEmpty(PressingTimemax))
+                string pressingTimeMaxText = ii.IniReadValue("Press", "PressingTimeMax");
+                if (string.IsNullOrEmpty(pressingTimeMaxText))
                 {
                     PressingTimeMax = 0;
                 }
                 else
                 {
-                    PressingTimeMax = Convert.ToDouble(PressingTimemax);
+                    PressingTimeMax = Convert.ToDouble(pressingTimeMaxText);
                 }
-                string PressingTimemin = ii.IniReadValue("Press", "PressingTimeMin");
-                if (string.IsNullOrEmpty(PressingTimemin))
+                string pressingTimeMinText = ii.IniReadValue("Press", "PressingTimeMin");
+                if (string.IsNullOrEmpty(pressingTimeMinText))
                 {
                     PressingTimeMin = 0;
                 }
                 else
                 {
-                    PressingTimeMin = Convert.ToDouble(PressingTimemin);
+                    PressingTimeMin = Convert.ToDouble(pressingTimeMinText);
                 }
                 //读取MES
                 messetting = ra.ReadMES();
@@ -185,8 +184,7 @@ namespace WELNOVIA
         /// <param name="e"></param>
         private void DayTime_Tick(object sender, EventArgs e)
         {
-            string f = DateTime.Now.ToString("HH:mm:ss");
-            Now.Text = f;
+            Now.Text = DateTime.Now.ToString("HH:mm:ss");
             curveend = DateTime.Now.Ticks;
             TimeSpan ts1 = new TimeSpan(curvestart);
             TimeSpan ts2 = new TimeSpan(curveend);
@@ -294,15 +292,15 @@ namespace WELNOVIA
         private void MachineStart_Tick(object sender, EventArgs e)
         {
             int i;
-            int fg = 0;
+            int anyFlag = 0;
             // Flags 1 to 4 are checked, but only 1 and 2 start anything. The timer stops itself
             // once no flag is set.
             for (i = 1; i < 5; i++)
             {
                 if (chXstartflag[i] == 1)
-                    fg = 1;
+                    anyFlag = 1;
             }
-            if (fg == 0)
+            if (anyFlag == 0)
             {
 
                 MachineStart.Stop();
@@ -370,8 +368,8 @@ namespace WELNOVIA
 
                 if (itemText == "MES在线/离线")//可见
                 {
-                    Save save = new Save();
-                    OpenForm(save);
+                    Save saveForm = new Save();
+                    OpenForm(saveForm);
                 }
                 if (itemText == "查看UPH")//可见
                 {
@@ -514,8 +512,7 @@ namespace WELNOVIA
             int NG1, NG2, NG3;
             NG1 = 0; NG2 = 0; NG3 = 0;
             string[] NGMESData;
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             // The counters are reloaded from the INI on every call, so the INI stays the running
             // total. A missing or empty value counts as 0; a non-numeric one makes int.Parse throw
             // before any file is read.
@@ -760,8 +757,7 @@ namespace WELNOVIA
         void WirteSpotTime(int CH)
         {
 
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             if (CH == 1)
             {
                 // Stored as raw ticks so ReadSpotTime can restore it exactly with Convert.ToInt64.
@@ -776,8 +772,7 @@ namespace WELNOVIA
 
         void ReadSpotTime()
         {
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             string val1 = ii.IniReadValue("Time", "ch1spotstart");
             // With no stored start time, the current time is used. Values are kept as DateTime
             // ticks, matching what WirteSpotTime writes.
@@ -810,11 +805,9 @@ namespace WELNOVIA
                 // between 1 and 2. A value other than 1 or 2 sends nothing.
                 if (CH_Press == 1)
                 {
-                    string sendstr;
-                    sendstr = "01 03 00 50 00 02";
                     byte[] sendbyte;
                     //发送，需要做crc16校验
-                    sendbyte = portcomm.SendData(sendstr);
+                    sendbyte = portcomm.SendData("01 03 00 50 00 02");
                     //字符串没数据，为空。
                     if (sendbyte.Length != 0)
                     {
@@ -823,11 +816,9 @@ namespace WELNOVIA
                 }
                 else if (CH_Press == 2)
                 {
-                    string sendstr;
-                    sendstr = "01 03 02 44 00 02";
                     byte[] sendbyte;
                     //发送，需要做crc16校验
-                    sendbyte = portcomm.SendData(sendstr);
+                    sendbyte = portcomm.SendData("01 03 02 44 00 02");
                     //字符串没数据，为空。
                     if (sendbyte.Length != 0)
                     {
@@ -861,8 +852,7 @@ namespace WELNOVIA
                     //此处用到invoke是因为文本框不支持跨线程赋值，所以需要使用invoke
                     this.Invoke(new Action(() =>
                     {
-                        string s = comm.ByteToHexStr(buff);
-                        WritePLCPress(s);
+                        WritePLCPress(comm.ByteToHexStr(buff));
                         PressPort.DiscardInBuffer();//清除缓存
                     }));
                 }
@@ -933,8 +923,7 @@ namespace WELNOVIA
             {
                 // The same command bytes go to both scanner ports. Nothing is sent if a port is
                 // not open.
-                string instr = "73 74 61 72 74";
-                byte[] outdata = StrtoHexbyte(instr);
+                byte[] outdata = StrtoHexbyte("73 74 61 72 74");
                 this.CodePort1.Write(outdata, 0, outdata.Length);
             }
         }
@@ -942,9 +931,8 @@ namespace WELNOVIA
         {
             if (this.PreSerialPort1.IsOpen)
             {
-                string instr1 = "73 74 61 72 74";
-                byte[] outdata1 = StrtoHexbyte(instr1);
-                this.PreSerialPort1.Write(outdata1, 0, outdata1.Length);
+                byte[] outdata = StrtoHexbyte("73 74 61 72 74");
+                this.PreSerialPort1.Write(outdata, 0, outdata.Length);
             }
         }
 
@@ -1038,8 +1026,7 @@ namespace WELNOVIA
             // As in Pretimre_Tick, the frame is sent only while the port is open.
             if (this.PreSerialPort1.IsOpen)
             {
-                string instr = "01 04 0000 0002 71CB";
-                byte[] outdata = StrtoHexbyte(instr);
+                byte[] outdata = StrtoHexbyte("01 04 0000 0002 71CB");
                 this.PreSerialPort1.Write(outdata, 0, outdata.Length);
             }
 
@@ -1053,16 +1040,14 @@ namespace WELNOVIA
         {
             // Runs on every keystroke, so the INI always holds the box's current text, including
             // partial or empty values.
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             ii.IniWriteValue("codeleng", "CH1codeleng", CH1codeLeng.Text);
 
         }
 
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
-            string inipath = f1.machine;
-            ConfigINI ii = new ConfigINI("Model", inipath);
+            ConfigINI ii = new ConfigINI("Model", f1.machine);
             ii.IniWriteValue("codeleng", "CH2codeleng", CH2codeLeng.Text);
         }
 
@@ -1117,51 +1102,51 @@ namespace WELNOVIA
         private void DaoJiShi_Tick(object sender, EventArgs e)
         {
             // All four labels must hold whole numbers, or int.Parse throws inside the timer tick.
-            int chin = int.Parse(CH1chongqi.Text);
-            int Pin = int.Parse(ch1pingheng.Text);
-            int NUM1in = int.Parse(ch1jiancei.Text);
-            int NUM11in = int.Parse(ch1paiqi.Text);
+            int chongqi = int.Parse(CH1chongqi.Text);
+            int pingheng = int.Parse(ch1pingheng.Text);
+            int jiancei = int.Parse(ch1jiancei.Text);
+            int paiqi = int.Parse(ch1paiqi.Text);
             // Each tick counts down the first non-zero phase: chongqi, then pingheng, then
             // jiancei, then paiqi. When a phase reaches 0, the next phase is decremented in the
             // same tick. For example, chongqi 1 and pingheng 2 become 0 and 1 after one tick.
-            if (chin > 0)
+            if (chongqi > 0)
             {
-                chin--;
-                CH1chongqi.Text = chin.ToString();
+                chongqi--;
+                CH1chongqi.Text = chongqi.ToString();
             }
-            if (chin == 0)
+            if (chongqi == 0)
             {
                 CH1chongqi.Text = "0";
-                if (Pin > 0)
+                if (pingheng > 0)
                 {
-                    Pin--;
-                    ch1pingheng.Text = Pin.ToString();
+                    pingheng--;
+                    ch1pingheng.Text = pingheng.ToString();
                 }
-                if (Pin == 0)
+                if (pingheng == 0)
                 {
                     CH1chongqi.Text = "0";
                     ch1pingheng.Text = "0";
-                    if (NUM1in > 0)
+                    if (jiancei > 0)
                     {
-                        NUM1in--;
-                        ch1jiancei.Text = NUM1in.ToString();
+                        jiancei--;
+                        ch1jiancei.Text = jiancei.ToString();
                     }
 
                 }
-                if (NUM1in == 0)
+                if (jiancei == 0)
                 {
                     CH1chongqi.Text = "0";
                     ch1pingheng.Text = "0";
                     ch1jiancei.Text = "0";
-                    if (NUM11in > 0)
+                    if (paiqi > 0)
                     {
-                        NUM11in--;
-                        ch1paiqi.Text = NUM11in.ToString();
+                        paiqi--;
+                        ch1paiqi.Text = paiqi.ToString();
                     }
                 }
                 // TestTime and Stop run once the last phase is 0. A result shown in the same tick
                 // can make both run a second time.
-                if (NUM11in == 0)
+                if (paiqi == 0)
                 {
                     TestTime();
                     DaoJiShi.Stop();
