@@ -267,15 +267,14 @@ namespace WELNOVIA
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    Form1.f1.ch1_1step = 1;
+                    Form1.f1.ch1step = 1;
                     break;
                 case 1:
                     Form1.f1.ch2client.btnSendData("02 " + SendText.Text);
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    // Channel 2 sets ch1_2step, not a ch2 field. This is kept as it stands.
-                    Form1.f1.ch1_2step = 1;
+                    Form1.f1.ch2step = 1;
                     break;
             }
             BtnUpload.Enabled = true;
@@ -375,13 +374,13 @@ namespace WELNOVIA
                     MCHPARAMS = Form1.f1.ch1params;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    Form1.f1.ch1_1step = 1;
+                    Form1.f1.ch1step = 1;
                     break;
                 case 1:
                     MCHPARAMS = Form1.f1.ch2params;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    Form1.f1.ch1_2step = 1;
+                    Form1.f1.ch2step = 1;
                     break;
                 case 2:
                     break;
@@ -533,7 +532,7 @@ namespace WELNOVIA
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    Form1.f1.ch1_1step = 1;
+                    Form1.f1.ch1step = 1;
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
@@ -541,7 +540,7 @@ namespace WELNOVIA
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    Form1.f1.ch1_2step = 1;
+                    Form1.f1.ch2step = 1;
                     Form1.f1.ch2readpara = true;
                     break;
                 case 2:
@@ -560,7 +559,7 @@ namespace WELNOVIA
                     Form1.f1.ch1stage = 10;
                     Form1.f1.CH1IsRun.Interval = 1000;
                     Form1.f1.CH1IsRun.Start();
-                    Form1.f1.ch1_1step = 1;
+                    Form1.f1.ch1step = 1;
                     Form1.f1.ch1readpara = true;
                     break;
                 case 1:
@@ -568,7 +567,7 @@ namespace WELNOVIA
                     Form1.f1.ch2stage = 10;
                     Form1.f1.CH2IsRun.Interval = 1000;
                     Form1.f1.CH2IsRun.Start();
-                    Form1.f1.ch1_2step = 1;
+                    Form1.f1.ch2step = 1;
                     Form1.f1.ch2readpara = true;
                     break;
             }

@@ -256,9 +256,9 @@ namespace WELNOVIA
                     ProBarRun.Stop();
                     CH1IsRun.Interval = 500;
                     CH1IsRun.Start();//复位动作检测
-                    // ch1_1step is 4 after a reset and 1 after a start (see MachineStart_Tick).
+                    // ch1step is 4 after a reset and 1 after a start (see MachineStart_Tick).
                     // The same timer handles both.
-                    ch1_1step = 4;
+                    ch1step = 4;
                     ch1write = 1;
                 }
                 CH1Status.Text = "待机";
@@ -274,8 +274,8 @@ namespace WELNOVIA
                     ProBarRun.Stop();
                     CH2IsRun.Interval = 400;
                     CH2IsRun.Start();//复位动作检测
-                    // Channel 2 uses ch1_2step and a 400 ms interval, while channel 1 uses 500 ms.
-                    ch1_2step = 4;
+                    // Channel 2 uses ch2step and a 400 ms interval, while channel 1 uses 500 ms.
+                    ch2step = 4;
                     ch2write = 1;
                 }
                 CH2Status.Text = "待机";
@@ -317,7 +317,7 @@ namespace WELNOVIA
                     ch1client.btnSendData("01 05 00 00 FF 00");
                     CH1IsRun.Interval = 400;
                     CH1IsRun.Start();
-                    ch1_1step = 1;
+                    ch1step = 1;
 
                 }
             }
@@ -330,7 +330,7 @@ namespace WELNOVIA
                     ch2client.btnSendData("02 05 00 00 FF 00");
                     CH2IsRun.Interval = 400;
                     CH2IsRun.Start();
-                    ch1_2step = 1;
+                    ch2step = 1;
                 }
             }
 

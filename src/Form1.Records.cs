@@ -11,7 +11,7 @@ namespace WELNOVIA
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Each tick sends at most one request to the second channel, chosen by ch1_2step. Nothing
+        /// Each tick sends at most one request to the second channel, chosen by ch2step. Nothing
         /// is sent while disconnected, or when the step is outside 0 to 5.
         /// </summary>
         private void CH2IsRun_Tick(object sender, EventArgs e)
@@ -20,7 +20,7 @@ namespace WELNOVIA
             {
                 if (ch2client.IsConnect)
                 {
-                    switch (ch1_2step)
+                    switch (ch2step)
                     {
                         case 0:
                             {

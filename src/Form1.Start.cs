@@ -51,11 +51,11 @@ namespace WELNOVIA
         private int UPH0, UPH1, UPH2, UPH3, UPH4, UPH5, UPH6, UPH7, UPH8, UPH9, UPH10, UPH11, UPH12;
         private int UPH13, UPH14, UPH15, UPH16, UPH17, UPH18, UPH19, UPH20, UPH21, UPH22, UPH23, UPH24;
 
-        // 通道收发步骤：ch1_1step/ch1_2step 选择发送的指令，ch1stage/ch2stage 选择解析的分支
+        // 通道收发步骤：ch1step/ch2step 选择发送的指令，ch1stage/ch2stage 选择解析的分支
         public int ch1stage = 1;
         public int ch2stage = 1;
-        public int ch1_1step = 1;
-        public int ch1_2step = 1;
+        public int ch1step = 1;
+        public int ch2step = 1;
         private int ch1write, ch2write;
         public bool ch1readpara, ch2readpara;
         private bool ch1readpressng, ch2readpressng;
@@ -64,14 +64,14 @@ namespace WELNOVIA
 
         public Model.CH_PARAMS ch1params = new Model.CH_PARAMS();
         public Model.CH_PARAMS ch2params = new Model.CH_PARAMS();
-        private Model.LeakResult left_ch1result = new Model.LeakResult();
-        private Model.LeakResult left_ch2result = new Model.LeakResult();
+        private Model.LeakResult ch1result = new Model.LeakResult();
+        private Model.LeakResult ch2result = new Model.LeakResult();
 
         private long CH1teststart, CH1testend, CH2teststart, CH2testend;
         private string CH1starttimestamp, CH1endtimestamp, CH2starttimestamp, CH2endtimestamp;
         private double CH1Testtime, CH2Testtime;
         private string CH1jieguo, CH2jieguo;
-        private string CH1CleaarCode, CH2CleaarCode;
+        private string CH1ClearCode, CH2ClearCode;
         private string CH1codeKu = "", CH1_1codeKu = "", CH2codeKu = "", CH2_2codeKu = "";
         private int CH2入站信号位;
         private long curvestart, curveend;

@@ -161,7 +161,7 @@ namespace WELNOVIA
                             if (re_text1.Length > 8 && re_text1.Substring(0, 8) == "01050000")
                             {
                                 ch1write = 0;
-                                ch1_1step = 2; // 读取当前测试参数
+                                ch1step = 2; // 读取当前测试参数
                                 CH1Status.ForeColor = Color.Green;
                                 CH1Status.Text = "准备";
                                 //计时启动
@@ -204,7 +204,7 @@ namespace WELNOVIA
                             if (re_text1.Length > 8 && re_text1.Substring(2, 6) == "010101")
                             {
                                 ch1write = 0;
-                                ch1_1step = 2;//读取当前测试参数
+                                ch1step = 2;//读取当前测试参数
                                 CH1Status.ForeColor = Color.Green;
                                 CH1Status.Text = "启动";
                                 DaoJiShi.Start();
@@ -252,7 +252,7 @@ namespace WELNOVIA
                                     ProBarRun.Start();
                                     CH1IsRun.Interval = 500;
                                     CH1IsRun.Start();
-                                    ch1_1step = 3;//读取当前测试结果
+                                    ch1step = 3;//读取当前测试结果
                                 }
                             }
                         }
@@ -263,11 +263,11 @@ namespace WELNOVIA
                             // 110 hex characters is the full reply to the 25-register result read.
                             if (re_text3.Length == 110 && re_text3.Substring(2, 2) == "03")//读取数据回复的数据
                             {
-                                left_ch1result = comm.ReadLeak(re_text3);
-                                CH1LeakPress.Text = left_ch1result.LeakPressure;
-                                CH1SmallLeak.Text = left_ch1result.SmallLeak;
-                                CH1BigLeak.Text = left_ch1result.BigLeak;
-                                CH1Tlight.Text = left_ch1result.Result;
+                                ch1result = comm.ReadLeak(re_text3);
+                                CH1LeakPress.Text = ch1result.LeakPressure;
+                                CH1SmallLeak.Text = ch1result.SmallLeak;
+                                CH1BigLeak.Text = ch1result.BigLeak;
+                                CH1Tlight.Text = ch1result.Result;
                                 if (CH1Tlight.Text.Contains("NG"))
                                 {
                                     CH1Tlight.ForeColor = System.Drawing.Color.Red;
@@ -292,7 +292,7 @@ namespace WELNOVIA
                                     if (CH1Tlight.Text.Contains("OK") || CH1Tlight.Text.Contains("NG"))
                                     {
                                         // 表示该使能信号位
-                                        ch1_1step = 4;// 发送一次清零使能信号位
+                                        ch1step = 4;// 发送一次清零使能信号位
                                         CHXProBarFlag[1] = 0;
                                         CH1progressBar.Value = CH1progressBar.Maximum;// 将进度条充满
                                     }
@@ -334,7 +334,7 @@ namespace WELNOVIA
                             // that is taken as the end of the test.
                             if (sd_text1.Length > 8 && sd_text1.Substring(6, 2) == "00")
                             {
-                                CH1CleaarCode = "1";// 机台信号状态，表示仪表已经收到信号了
+                                CH1ClearCode = "1";// 机台信号状态，表示仪表已经收到信号了
                                 // The scanned code goes into the first of the two slots that is
                                 // still empty.
                                 if (CH1codeKu == "")
@@ -424,7 +424,7 @@ namespace WELNOVIA
                                         Display(1);
                                         // Polling returns to the start/standby check, ready for
                                         // the next part.
-                                        ch1_1step = 1;// 读取机台的开始/待机标志
+                                        ch1step = 1;// 读取机台的开始/待机标志
                                         ch1stage = 1;// 接收发送RTU色标返回指令做准备
                                         CH1Status.ForeColor = Color.Black;
                                         CH1Status.Text = "待机";
@@ -475,7 +475,7 @@ namespace WELNOVIA
 
                                         }
                                         Display(1);
-                                        ch1_1step = 1;// 读取机台的开始/待机标志
+                                        ch1step = 1;// 读取机台的开始/待机标志
                                         ch1stage = 1;// 接收发送RTU色标返回指令做准备
                                         CH1Status.ForeColor = Color.Black;
                                         CH1Status.Text = "待机";
@@ -488,12 +488,12 @@ namespace WELNOVIA
                                 MesCh1Code = "";
                                 CH1IsRun.Interval = 500;
                                 CH1IsRun.Start();
-                                ch1_1step = 1;// 读取机台的开始/待机标志
+                                ch1step = 1;// 读取机台的开始/待机标志
                                 CH1Status.Text = "待机";
                                 CH1Status.ForeColor = Color.Black;
-                                // CH1CleaarCode is "1" once the cleared coil is seen and "2" once
+                                // CH1ClearCode is "1" once the cleared coil is seen and "2" once
                                 // the channel is back in standby.
-                                CH1CleaarCode = "2";
+                                CH1ClearCode = "2";
                             }
                             break;
                         }
@@ -529,7 +529,7 @@ namespace WELNOVIA
         //2通道
         private void CH2Stagenum()
         {
-            // Channel 2 works like CH1Stagenum but is driven by ch2stage and ch1_2step, with slave
+            // Channel 2 works like CH1Stagenum but is driven by ch2stage and ch2step, with slave
             // address 02 in the replies. Errors here are only logged and shown on the status line.
             try
             {
@@ -562,7 +562,7 @@ namespace WELNOVIA
                                 }
                                 ch2readpara = false;
                                 CH2progressBar.Value = 0;
-                                ch1_2step = 2;// 读取当前测试参数
+                                ch2step = 2;// 读取当前测试参数
                             }
                             break;
                         }
@@ -594,7 +594,7 @@ namespace WELNOVIA
                                 }
                                 ch2readpara = false;
                                 CH2progressBar.Value = 0;
-                                ch1_2step = 2;// 读取当前测试参数
+                                ch2step = 2;// 读取当前测试参数
                             }
                             break;
                         }
@@ -614,7 +614,7 @@ namespace WELNOVIA
                                     // often as channel 1.
                                     CH2IsRun.Interval = 250;
                                     CH2IsRun.Start();
-                                    ch1_2step = 3;//读取当前测试结果
+                                    ch2step = 3;//读取当前测试结果
                                 }
                             }
                             break;
@@ -624,11 +624,11 @@ namespace WELNOVIA
                             string re_text3 = CH2ReceiveText.Text;
                             if (re_text3.Length == 110 && re_text3.Substring(2, 2) == "03")//读取数据回复的数据
                             {
-                                left_ch2result = comm.ReadLeak(re_text3);
-                                CH2LeakPress.Text = left_ch2result.LeakPressure;
-                                CH2SmallLeak.Text = left_ch2result.SmallLeak;
-                                CH2BigLeak.Text = left_ch2result.BigLeak;
-                                CH2Tlight.Text = left_ch2result.Result;
+                                ch2result = comm.ReadLeak(re_text3);
+                                CH2LeakPress.Text = ch2result.LeakPressure;
+                                CH2SmallLeak.Text = ch2result.SmallLeak;
+                                CH2BigLeak.Text = ch2result.BigLeak;
+                                CH2Tlight.Text = ch2result.Result;
                                 if (CH2Tlight.Text.Contains("NG"))
                                 {
                                     CH2Tlight.ForeColor = System.Drawing.Color.Red;
@@ -650,7 +650,7 @@ namespace WELNOVIA
                                     if (CH2Tlight.Text.Contains("OK") || CH2Tlight.Text.Contains("NG"))
                                     {
                                         // 表示该使能信号位
-                                        ch1_2step = 4;// 发送一次清零使能信号位
+                                        ch2step = 4;// 发送一次清零使能信号位
                                         // Clearing the flag stops channel 2's bar from advancing.
                                         // ProBarRun stops itself once no flag is set.
                                         CHXProBarFlag[2] = 0;
@@ -690,7 +690,7 @@ namespace WELNOVIA
                                 string sd_text1 = CH2ReceiveText.Text;
                                 if (sd_text1.Length > 8 && sd_text1.Substring(6, 2) == "00")
                                 {
-                                    CH2CleaarCode = "1";// 机台信号状态，表示仪表已经收到信号了
+                                    CH2ClearCode = "1";// 机台信号状态，表示仪表已经收到信号了
                                     // Stage 10 matches no case, so later replies are ignored until
                                     // a poll step sets a new stage.
                                     ch2stage = 10;
@@ -825,10 +825,10 @@ namespace WELNOVIA
                                     CH2Code.Text = "";
                                     CH2IsRun.Interval = 300;
                                     CH2IsRun.Start();
-                                    ch1_2step = 1;// 读取机台的开始/待机标志
+                                    ch2step = 1;// 读取机台的开始/待机标志
                                     CH2Status.Text = "待机";
                                     CH2Status.ForeColor = Color.Black;
-                                    CH2CleaarCode = "2";
+                                    CH2ClearCode = "2";
                                 }
                                 break;
                             }
@@ -1081,7 +1081,7 @@ namespace WELNOVIA
         #region CH1/CH2运行动作
 
         /// <summary>
-        /// Each tick sends one request chosen by ch1_1step and sets ch1stage to the matching
+        /// Each tick sends one request chosen by ch1step and sets ch1stage to the matching
         /// parser. This way the reply arriving through TCP_DataReceived is decoded by the right
         /// case in CH1Stagenum. The parser advances the step, not this method, so a missing or
         /// unexpected reply makes the same request repeat on every tick.
@@ -1092,7 +1092,7 @@ namespace WELNOVIA
             {
                 try
                 {
-                    switch (ch1_1step)
+                    switch (ch1step)
                     {
                         case 0:
                             // Function 05 turns coil 0 on (FF00). The tester echoes the frame, and

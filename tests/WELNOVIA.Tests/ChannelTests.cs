@@ -260,10 +260,10 @@ namespace WELNOVIA.Tests
                 f.Characters = "工程师";
                 Form e = Menu(st, "测试参数");
                 st.Call("label4_Click", null, EventArgs.Empty);
-                Assert.True(Station.Pump(() => f.ch1_1step == 3, 3000));
+                Assert.True(Station.Pump(() => f.ch1step == 3, 3000));
                 Click(e, "PressureCalibration_Click");
                 Assert.True(Station.Pump(() => tester1.Writes(5) == 1, 2000));
-                Assert.Equal(1, f.ch1_1step);
+                Assert.Equal(1, f.ch1step);
                 Assert.True(f.CH2IsRun.Enabled); // the other channel goes on polling
                 Assert.True(Station.Pump(() => f.CH1Tlight.Text == "OK", 8000));
                 Field<ComboBox>(e, "MachineNum").SelectedIndex = 1;
@@ -317,11 +317,11 @@ namespace WELNOVIA.Tests
             {
                 Form1 f = st.Form;
                 f.ch1stage = stage;
-                f.ch1_1step = stage;
+                f.ch1step = stage;
                 f.ChkINMsg.Text = "";
                 f.TCP_DataReceived(reply, 1);
                 Assert.Equal(stage, f.ch1stage);
-                Assert.Equal(stage, f.ch1_1step);
+                Assert.Equal(stage, f.ch1step);
                 Assert.Equal("待机", f.CH1Status.Text);
                 Assert.Equal("", f.ChkINMsg.Text);
             }
