@@ -200,7 +200,7 @@ namespace WELNOVIA
             this.ConPlc = new System.Windows.Forms.Timer(this.components);
             this.PLCconnect = new System.Windows.Forms.Timer(this.components);
             this.PlcReadCode = new System.Windows.Forms.Timer(this.components);
-            this.Pretimre = new System.Windows.Forms.Timer(this.components);
+            this.PreTimer = new System.Windows.Forms.Timer(this.components);
             this.UpMes = new System.Windows.Forms.Timer(this.components);
             this.plcXLxinhao = new System.Windows.Forms.Timer(this.components);
             this.timer2 = new System.Windows.Forms.Timer(this.components);
@@ -2052,10 +2052,10 @@ namespace WELNOVIA
             this.PlcReadCode.Interval = 1000;
             this.PlcReadCode.Tick += new System.EventHandler(this.PlcReadCode_Tick);
             // 
-            // Pretimre
+            // PreTimer
             // 
-            this.Pretimre.Interval = 1000;
-            this.Pretimre.Tick += new System.EventHandler(this.Pretimre_Tick);
+            this.PreTimer.Interval = 1000;
+            this.PreTimer.Tick += new System.EventHandler(this.PreTimer_Tick);
             // 
             // UpMes
             // 
@@ -2311,7 +2311,7 @@ namespace WELNOVIA
         internal System.Windows.Forms.Timer ConPlc;
         internal System.Windows.Forms.Timer PLCconnect;
         internal System.Windows.Forms.Timer PlcReadCode;
-        internal System.Windows.Forms.Timer Pretimre;
+        internal System.Windows.Forms.Timer PreTimer;
         internal System.Windows.Forms.Timer UpMes;
         internal System.Windows.Forms.Timer plcXLxinhao;
         internal System.Windows.Forms.Timer timer2;

@@ -754,7 +754,7 @@ namespace WELNOVIA
 
         }
 
-        void WirteSpotTime(int CH)
+        void WriteSpotTime(int CH)
         {
 
             ConfigINI ii = new ConfigINI("Model", f1.machine);
@@ -775,7 +775,7 @@ namespace WELNOVIA
             ConfigINI ii = new ConfigINI("Model", f1.machine);
             string val1 = ii.IniReadValue("Time", "ch1spotstart");
             // With no stored start time, the current time is used. Values are kept as DateTime
-            // ticks, matching what WirteSpotTime writes.
+            // ticks, matching what WriteSpotTime writes.
             if (string.IsNullOrEmpty(val1))
             {
                 ch1spotstart = DateTime.Now.Ticks;
@@ -1023,7 +1023,7 @@ namespace WELNOVIA
 
         private void MESLight_Click(object sender, EventArgs e)
         {
-            // As in Pretimre_Tick, the frame is sent only while the port is open.
+            // As in PreTimer_Tick, the frame is sent only while the port is open.
             if (this.PreSerialPort1.IsOpen)
             {
                 byte[] outdata = StrtoHexbyte("01 04 0000 0002 71CB");

@@ -247,7 +247,7 @@ namespace WELNOVIA
         /// other than 1 or 2 gets the "3_" prefix. In the OK folder a CH outside 1 to 3 gets no
         /// prefix.
         /// </summary>
-        private void AddCSVLiXianNg(int CH, bool IsPass)
+        private void AddCSVLiXian(int CH, bool IsPass)
         {
             try
             {
@@ -710,7 +710,7 @@ namespace WELNOVIA
                 
             }
         }
-        private void right_CH1Code_TextChanged(object sender, EventArgs e)
+        private void right_CH2Code_TextChanged(object sender, EventArgs e)
         {
             // Returns early when no code length is set, so int.Parse below is never given an empty
             // string.

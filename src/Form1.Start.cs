@@ -98,7 +98,7 @@ namespace WELNOVIA
         private void Form1_Load(object sender, EventArgs e)
         {
             ReadAllConfig();
-            ReadDate();
+            ReadJsCounts();
             ReadSpotTime();
             WriteCH1ProductCount();
             TestTime();

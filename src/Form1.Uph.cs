@@ -532,7 +532,7 @@ namespace WELNOVIA
         /// Loads the per-channel totals and pass counts from the JS section of the same INI that
         /// Uph uses. An empty value loads as 0, and non-numeric text throws to the caller.
         /// </summary>
-        public void ReadDate()
+        public void ReadJsCounts()
         {
             try
             {
@@ -823,7 +823,7 @@ namespace WELNOVIA
 
 
 
-        private void Pretimre_Tick(object sender, EventArgs e)
+        private void PreTimer_Tick(object sender, EventArgs e)
         {
             // Writes only while the port is open, so a closed port is skipped rather than
             // throwing.

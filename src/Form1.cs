@@ -402,7 +402,7 @@ namespace WELNOVIA
                                             else if (CH1Tlight.Text.Contains("NG"))
                                             {
                                             }
-                                            AddCSVLiXianNg(1, false);
+                                            AddCSVLiXian(1, false);
                                         }
                                         else
                                         {
@@ -442,7 +442,7 @@ namespace WELNOVIA
                                             else if (CH1Tlight.Text.Contains("NG"))
                                             {
                                             }
-                                            AddCSVLiXianNg(1, true);
+                                            AddCSVLiXian(1, true);
 
                                         }
                                         else
@@ -740,7 +740,7 @@ namespace WELNOVIA
                                                 if (CH2Tlight.Text.Contains("NG"))
                                                 {
                                                 }
-                                                AddCSVLiXianNg(2, false);
+                                                AddCSVLiXian(2, false);
                                             }
                                             else
                                             {
@@ -790,7 +790,7 @@ namespace WELNOVIA
                                                 {
 
                                                 }
-                                                AddCSVLiXianNg(2, true);
+                                                AddCSVLiXian(2, true);
 
                                             }
                                             else

@@ -306,10 +306,10 @@ namespace WELNOVIA
             if (modbusClient.Connected)
             {
                 
-                CHXLOK();
+                CH1XLOK();
             }
         }
-        public void CHXLOK()
+        public void CH1XLOK()
         {
             if (modbusClient.Connected)
             {
@@ -329,10 +329,10 @@ namespace WELNOVIA
             if (modbusClient.Connected)
             {
               
-                CHXLNG();
+                CH1XLNG();
             }
         }
-        public void CHXLNG()
+        public void CH1XLNG()
         {
             if (modbusClient.Connected)
             {

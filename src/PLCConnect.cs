@@ -333,7 +333,7 @@ namespace WELNOVIA
         /// <summary>
         /// CH1安全光栅置位
         /// </summary>
-        public void CH1SafetyGratingFlase()
+        public void CH1SafetyGratingFalse()
         {
             #region 安全光栅置位
             // ch1sgrating is reused by many unrelated launchers in this class. Only the last
@@ -612,7 +612,7 @@ namespace WELNOVIA
         /// <summary>
         /// CH1二维码置位
         /// </summary>
-        public void CH1codeFlase()
+        public void CH1codeFalse()
         {
             #region 二维码复位
             ch1sgrating = new System.Threading.Thread(CH1WriteCode);
@@ -624,7 +624,7 @@ namespace WELNOVIA
         }
         /// <summary>
         /// The barcode written is whatever Form1.PlcCode holds when this thread runs, not when
-        /// CH1codeFlase was called. PlcCode is then blanked, so a code set in between is lost or
+        /// CH1codeFalse was called. PlcCode is then blanked, so a code set in between is lost or
         /// written empty.
         /// </summary>
         public void CH1WriteCode()
@@ -1838,10 +1838,10 @@ namespace WELNOVIA
         {
             melsecFx.Write("M3015", false);
         }
-        public void ReadCodeFlase()
+        public void ReadCodeFalse()
         {
             #region  MES写入
-            readfalse = new System.Threading.Thread(WriteReadCodeFlase);
+            readfalse = new System.Threading.Thread(WriteReadCodeFalse);
             readfalse.IsBackground = true;
             readfalse.Start();
             #endregion
@@ -1850,17 +1850,17 @@ namespace WELNOVIA
         /// <summary>
         /// Clears M3120. The region label says MES write, but only this coil is touched.
         /// </summary>
-        public void WriteReadCodeFlase()
+        public void WriteReadCodeFalse()
         {
             melsecFx.Write("M3120", false);
         }
         /// <summary>
         ///CH1预扫置flase
         /// </summary>
-        public void CH1ReadyCodeFlase()
+        public void CH1ReadyCodeFalse()
         {
             #region  MES写入
-            readyfalse = new System.Threading.Thread(WriteCH1ReadyCodeFlase);
+            readyfalse = new System.Threading.Thread(WriteCH1ReadyCodeFalse);
             readyfalse.IsBackground = true;
             readyfalse.Start();
             #endregion
@@ -1868,7 +1868,7 @@ namespace WELNOVIA
         /// <summary>
         /// Clears CH1's pre-scan request M5320. CH2 uses M5321 and the shared pre-scan uses M5322.
         /// </summary>
-        public void WriteCH1ReadyCodeFlase()
+        public void WriteCH1ReadyCodeFalse()
         {
             melsecFx.Write("M5320", false);
         }
@@ -1876,15 +1876,15 @@ namespace WELNOVIA
         /// <summary>
         /// CH2预扫置flase
         /// </summary>
-        public void CH2ReadyCodeFlase()
+        public void CH2ReadyCodeFalse()
         {
             #region  MES写入
-            readyfalse = new System.Threading.Thread(WriteCH2ReadyCodeFlase);
+            readyfalse = new System.Threading.Thread(WriteCH2ReadyCodeFalse);
             readyfalse.IsBackground = true;
             readyfalse.Start();
             #endregion
         }
-        public void WriteCH2ReadyCodeFlase()
+        public void WriteCH2ReadyCodeFalse()
         {
             melsecFx.Write("M5321", false);
         }
