@@ -141,7 +141,7 @@ namespace WELNOVIA
                     // A name that starts with "COMMON" (index 0) or does not contain it is used
                     // whole.
                     int pressCommonAt = pressItem.IndexOf("COMMON");
-                    if (pressCommonAt > 0 && pressCommonAt + 6 > 0)
+                    if (pressCommonAt > 0)
                     {
                         pressItem = pressItem.Substring(pressCommonAt + 6);
                     }
@@ -149,7 +149,7 @@ namespace WELNOVIA
                     worksheet.Cells[2, 2] = "1 " + grr.CH1PressTestItem;
                     string leakItem = grr.CH1LeakTestItem;
                     int leakCommonAt = leakItem.IndexOf("COMMON");
-                    if (leakCommonAt > 0 && leakCommonAt + 6 > 0)
+                    if (leakCommonAt > 0)
                     {
                         leakItem = leakItem.Substring(leakCommonAt + 6);
                     }
@@ -200,7 +200,7 @@ namespace WELNOVIA
                 {
                     string pressItem = grr.CH2PressTestItem;
                     int pressCommonAt = pressItem.IndexOf("COMMON");
-                    if (pressCommonAt > 0 && pressCommonAt + 6 > 0)
+                    if (pressCommonAt > 0)
                     {
                         pressItem = pressItem.Substring(pressCommonAt + 6);
                     }
@@ -208,7 +208,7 @@ namespace WELNOVIA
                     worksheet.Cells[2, 2] = "1 " + grr.CH2PressTestItem;
                     string leakItem = grr.CH2LeakTestItem;
                     int leakCommonAt = leakItem.IndexOf("COMMON");
-                    if (leakCommonAt > 0 && leakCommonAt + 6 > 0)
+                    if (leakCommonAt > 0)
                     {
                         leakItem = leakItem.Substring(leakCommonAt + 6);
                     }
