@@ -525,12 +525,10 @@ namespace WELNOVIA
                 {
                     if (modbusClient.Connected)
                     {
-                        int[] CapacityData = new int[1000];
-
                         // 80 registers give at most 160 characters, two per register with the high
                         // byte first. Nothing is cleared first: if the result fails the filter
                         // below, the previous barcode stays in CH1条码读取.
-                        CapacityData = modbusClient.ReadInputRegisters(上位机读取测试1站条码寄存器, 80);
+                        int[] CapacityData = modbusClient.ReadInputRegisters(上位机读取测试1站条码寄存器, 80);
 
 
 
@@ -592,8 +590,7 @@ namespace WELNOVIA
                 {
                     if (modbusClient.Connected)
                     {
-                        int[] CapacityData = new int[1000];
-                        CapacityData = modbusClient.ReadInputRegisters(上位机读取测试2站条码寄存器, 80);
+                        int[] CapacityData = modbusClient.ReadInputRegisters(上位机读取测试2站条码寄存器, 80);
 
 
                         string ReadCH2 = string.Empty;
@@ -646,8 +643,7 @@ namespace WELNOVIA
                 {
                     if (modbusClient.Connected)
                     {
-                        int[] CapacityData = new int[1000];
-                        CapacityData = modbusClient.ReadInputRegisters(上位机读取测试3站条码寄存器, 80);
+                        int[] CapacityData = modbusClient.ReadInputRegisters(上位机读取测试3站条码寄存器, 80);
 
 
                         string ReadCH3 = string.Empty;
