@@ -11,7 +11,7 @@ using Xunit;
 namespace WELNOVIA.Tests
 {
     /// <summary>
-    /// PLC jobs: the PLCSignal poll, the manual PLC writes and the PLCConfig screen (SanlingPLC over
+    /// PLC paths: the PLCSignal poll, the manual PLC writes and the PLCConfig screen (SanlingPLC over
     /// the in-memory FX PLC), PLCConnect's MC calls, HCPLC over Modbus TCP and the pressure gauge reply.
     /// </summary>
     public class PlcTests
