@@ -39,9 +39,9 @@ namespace WELNOVIA
             path += fileDate + ".xlsx";
             Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.Application();
             Microsoft.Office.Interop.Excel.Workbook workbook;
-            Microsoft.Office.Interop.Excel.Worksheet worksheet;
-            Microsoft.Office.Interop.Excel.Worksheet worksheet2;
-            Microsoft.Office.Interop.Excel.Worksheet worksheet3;
+            Microsoft.Office.Interop.Excel.Worksheet reportSheet;
+            Microsoft.Office.Interop.Excel.Worksheet pressSheet;
+            Microsoft.Office.Interop.Excel.Worksheet leakSheet;
             Microsoft.Office.Interop.Excel.Worksheet ch2PressSheet;
             // The workbook is built from the template only once per day and folder. Later readings
             // reopen the saved file, so earlier readings are kept.
@@ -79,9 +79,9 @@ namespace WELNOVIA
             workbook = application.Workbooks._Open(path, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             // Interop sheet indexes start at 1. Sheet 1 is the report, 2 is pressure, 3 is leak,
             // and in double mode 4 and 5 are the channel 2 pressure and leak sheets.
-            worksheet = ((dynamic)workbook.Sheets[1]);
-            worksheet2 = ((dynamic)workbook.Sheets[2]);
-            worksheet3 = ((dynamic)workbook.Sheets[3]);
+            reportSheet = ((dynamic)workbook.Sheets[1]);
+            pressSheet = ((dynamic)workbook.Sheets[2]);
+            leakSheet = ((dynamic)workbook.Sheets[3]);
             // By default the channel 2 targets point at the same sheets as channel 1. They are
             // redirected only in double mode.
             ch2PressSheet = ((dynamic)workbook.Sheets[2]);
@@ -100,36 +100,36 @@ namespace WELNOVIA
                 // header stays empty.
                 if (worker == 1 && step == 1 && productnum == 1)
                 {
-                    worksheet2.Cells[4, 6] = grr.ProjectName;
-                    worksheet2.Cells[5, 6] = grr.CH1PressTestItem;
-                    worksheet2.Cells[4, 12] = headerDate;
-                    worksheet2.Cells[5, 12] = grr.Performedby;
-                    worksheet2.Cells[6, 6] = ch1param.FPtoplimit;
-                    worksheet2.Cells[7, 6] = ch1param.FPlowlimit;
-                    worksheet3.Cells[4, 6] = grr.ProjectName;
-                    worksheet3.Cells[5, 6] = grr.CH1LeakTestItem;
-                    worksheet3.Cells[4, 12] = headerDate;
-                    worksheet3.Cells[5, 12] = grr.Performedby;
-                    worksheet3.Cells[6, 6] = ch1param.Leaktoplimit;
-                    worksheet3.Cells[7, 6] = ch1param.Leaklowlimit;
+                    pressSheet.Cells[4, 6] = grr.ProjectName;
+                    pressSheet.Cells[5, 6] = grr.CH1PressTestItem;
+                    pressSheet.Cells[4, 12] = headerDate;
+                    pressSheet.Cells[5, 12] = grr.Performedby;
+                    pressSheet.Cells[6, 6] = ch1param.FPtoplimit;
+                    pressSheet.Cells[7, 6] = ch1param.FPlowlimit;
+                    leakSheet.Cells[4, 6] = grr.ProjectName;
+                    leakSheet.Cells[5, 6] = grr.CH1LeakTestItem;
+                    leakSheet.Cells[4, 12] = headerDate;
+                    leakSheet.Cells[5, 12] = grr.Performedby;
+                    leakSheet.Cells[6, 6] = ch1param.Leaktoplimit;
+                    leakSheet.Cells[7, 6] = ch1param.Leaklowlimit;
                 }
                 // Each operator has a three-row block: rows 12 to 14 for worker 1, 17 to 19 for
                 // worker 2, and 22 to 24 for worker 3. Products take columns 7 to 11. For example,
                 // worker 2, step 3, product 5 goes to row 19, column 11.
                 if (worker == 1)
                 {
-                    worksheet2.Cells[11 + step, 6 + productnum] = ch1press;
-                    worksheet3.Cells[11 + step, 6 + productnum] = ch1leak;
+                    pressSheet.Cells[11 + step, 6 + productnum] = ch1press;
+                    leakSheet.Cells[11 + step, 6 + productnum] = ch1leak;
                 }
                 else if (worker == 2)
                 {
-                    worksheet2.Cells[16 + step, 6 + productnum] = ch1press;
-                    worksheet3.Cells[16 + step, 6 + productnum] = ch1leak;
+                    pressSheet.Cells[16 + step, 6 + productnum] = ch1press;
+                    leakSheet.Cells[16 + step, 6 + productnum] = ch1leak;
                 }
                 else if (worker == 3)
                 {
-                    worksheet2.Cells[21 + step, 6 + productnum] = ch1press;
-                    worksheet3.Cells[21 + step, 6 + productnum] = ch1leak;
+                    pressSheet.Cells[21 + step, 6 + productnum] = ch1press;
+                    leakSheet.Cells[21 + step, 6 + productnum] = ch1leak;
                 }
                 // The summary is filled only on the last trial, worker 3, step 3, product 5. If
                 // that trial is skipped or repeated under other numbers, the summary is never
@@ -145,20 +145,20 @@ namespace WELNOVIA
                     {
                         pressItem = pressItem.Substring(pressCommonAt + 6);
                     }
-                    worksheet.Cells[2, 1] = pressItem;
-                    worksheet.Cells[2, 2] = "1 " + grr.CH1PressTestItem;
+                    reportSheet.Cells[2, 1] = pressItem;
+                    reportSheet.Cells[2, 2] = "1 " + grr.CH1PressTestItem;
                     string leakItem = grr.CH1LeakTestItem;
                     int leakCommonAt = leakItem.IndexOf("COMMON");
                     if (leakCommonAt > 0)
                     {
                         leakItem = leakItem.Substring(leakCommonAt + 6);
                     }
-                    worksheet.Cells[3, 1] = leakItem;
-                    worksheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
+                    reportSheet.Cells[3, 1] = leakItem;
+                    reportSheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
                     // Cell row 67, column 13 holds a result computed by the template. Text takes
                     // the value as Excel displays it, so the summary gets the formatted string.
-                    worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
-                    worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
+                    reportSheet.Cells[2, 3] = pressSheet.Cells[67, 13].Text;
+                    reportSheet.Cells[3, 3] = leakSheet.Cells[67, 13].Text;
                     // Clearing the channel status label marks the end of this channel's study on
                     // the form.
                     Form1.f1.CH1MESStatus.Text = "";
@@ -168,33 +168,33 @@ namespace WELNOVIA
             {
                 if (worker == 1 && step == 1 && productnum == 1)
                 {
-                    worksheet2.Cells[4, 6] = grr.ProjectName;
-                    worksheet2.Cells[5, 6] = grr.CH2PressTestItem;
-                    worksheet2.Cells[4, 12] = headerDate;
-                    worksheet2.Cells[5, 12] = grr.Performedby;
-                    worksheet2.Cells[6, 6] = ch2param.FPtoplimit;
-                    worksheet2.Cells[7, 6] = ch2param.FPlowlimit;
-                    worksheet3.Cells[4, 6] = grr.ProjectName;
-                    worksheet3.Cells[5, 6] = grr.CH2LeakTestItem;
-                    worksheet3.Cells[4, 12] = headerDate;
-                    worksheet3.Cells[5, 12] = grr.Performedby;
-                    worksheet3.Cells[6, 6] = ch2param.Leaktoplimit;
-                    worksheet3.Cells[7, 6] = ch2param.Leaklowlimit;
+                    pressSheet.Cells[4, 6] = grr.ProjectName;
+                    pressSheet.Cells[5, 6] = grr.CH2PressTestItem;
+                    pressSheet.Cells[4, 12] = headerDate;
+                    pressSheet.Cells[5, 12] = grr.Performedby;
+                    pressSheet.Cells[6, 6] = ch2param.FPtoplimit;
+                    pressSheet.Cells[7, 6] = ch2param.FPlowlimit;
+                    leakSheet.Cells[4, 6] = grr.ProjectName;
+                    leakSheet.Cells[5, 6] = grr.CH2LeakTestItem;
+                    leakSheet.Cells[4, 12] = headerDate;
+                    leakSheet.Cells[5, 12] = grr.Performedby;
+                    leakSheet.Cells[6, 6] = ch2param.Leaktoplimit;
+                    leakSheet.Cells[7, 6] = ch2param.Leaklowlimit;
                 }
                 if (worker == 1)
                 {
-                    worksheet2.Cells[11 + step, 6 + productnum] = ch2press;
-                    worksheet3.Cells[11 + step, 6 + productnum] = ch2leak;
+                    pressSheet.Cells[11 + step, 6 + productnum] = ch2press;
+                    leakSheet.Cells[11 + step, 6 + productnum] = ch2leak;
                 }
                 else if (worker == 2)
                 {
-                    worksheet2.Cells[16 + step, 6 + productnum] = ch2press;
-                    worksheet3.Cells[16 + step, 6 + productnum] = ch2leak;
+                    pressSheet.Cells[16 + step, 6 + productnum] = ch2press;
+                    leakSheet.Cells[16 + step, 6 + productnum] = ch2leak;
                 }
                 else if (worker == 3)
                 {
-                    worksheet2.Cells[21 + step, 6 + productnum] = ch2press;
-                    worksheet3.Cells[21 + step, 6 + productnum] = ch2leak;
+                    pressSheet.Cells[21 + step, 6 + productnum] = ch2press;
+                    leakSheet.Cells[21 + step, 6 + productnum] = ch2leak;
                 }
                 if (worker == 3 && step == 3 && productnum == 5)
                 {
@@ -204,18 +204,18 @@ namespace WELNOVIA
                     {
                         pressItem = pressItem.Substring(pressCommonAt + 6);
                     }
-                    worksheet.Cells[2, 1] = pressItem;
-                    worksheet.Cells[2, 2] = "1 " + grr.CH2PressTestItem;
+                    reportSheet.Cells[2, 1] = pressItem;
+                    reportSheet.Cells[2, 2] = "1 " + grr.CH2PressTestItem;
                     string leakItem = grr.CH2LeakTestItem;
                     int leakCommonAt = leakItem.IndexOf("COMMON");
                     if (leakCommonAt > 0)
                     {
                         leakItem = leakItem.Substring(leakCommonAt + 6);
                     }
-                    worksheet.Cells[3, 1] = leakItem;
-                    worksheet.Cells[3, 2] = "2 " + grr.CH2LeakTestItem;
-                    worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
-                    worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
+                    reportSheet.Cells[3, 1] = leakItem;
+                    reportSheet.Cells[3, 2] = "2 " + grr.CH2LeakTestItem;
+                    reportSheet.Cells[2, 3] = pressSheet.Cells[67, 13].Text;
+                    reportSheet.Cells[3, 3] = leakSheet.Cells[67, 13].Text;
                     Form1.f1.CH2MESStatus.Text = "";
                 }
             }
@@ -227,33 +227,33 @@ namespace WELNOVIA
                 {
                     if (worker == 1 && step == 1 && productnum == 1)
                     {
-                        worksheet2.Cells[4, 6] = grr.ProjectName;
-                        worksheet2.Cells[5, 6] = grr.CH1PressTestItem;
-                        worksheet2.Cells[4, 12] = headerDate;
-                        worksheet2.Cells[5, 12] = grr.Performedby;
-                        worksheet2.Cells[6, 6] = ch1param.FPtoplimit;
-                        worksheet2.Cells[7, 6] = ch1param.FPlowlimit;
-                        worksheet3.Cells[4, 6] = grr.ProjectName;
-                        worksheet3.Cells[5, 6] = grr.CH1LeakTestItem;
-                        worksheet3.Cells[4, 12] = headerDate;
-                        worksheet3.Cells[5, 12] = grr.Performedby;
-                        worksheet3.Cells[6, 6] = ch1param.Leaktoplimit;
-                        worksheet3.Cells[7, 6] = ch1param.Leaklowlimit;
+                        pressSheet.Cells[4, 6] = grr.ProjectName;
+                        pressSheet.Cells[5, 6] = grr.CH1PressTestItem;
+                        pressSheet.Cells[4, 12] = headerDate;
+                        pressSheet.Cells[5, 12] = grr.Performedby;
+                        pressSheet.Cells[6, 6] = ch1param.FPtoplimit;
+                        pressSheet.Cells[7, 6] = ch1param.FPlowlimit;
+                        leakSheet.Cells[4, 6] = grr.ProjectName;
+                        leakSheet.Cells[5, 6] = grr.CH1LeakTestItem;
+                        leakSheet.Cells[4, 12] = headerDate;
+                        leakSheet.Cells[5, 12] = grr.Performedby;
+                        leakSheet.Cells[6, 6] = ch1param.Leaktoplimit;
+                        leakSheet.Cells[7, 6] = ch1param.Leaklowlimit;
                     }
                     if (worker == 1)
                     {
-                        worksheet2.Cells[11 + step, 6 + productnum] = ch1press;
-                        worksheet3.Cells[11 + step, 6 + productnum] = ch1leak;
+                        pressSheet.Cells[11 + step, 6 + productnum] = ch1press;
+                        leakSheet.Cells[11 + step, 6 + productnum] = ch1leak;
                     }
                     else if (worker == 2)
                     {
-                        worksheet2.Cells[16 + step, 6 + productnum] = ch1press;
-                        worksheet3.Cells[16 + step, 6 + productnum] = ch1leak;
+                        pressSheet.Cells[16 + step, 6 + productnum] = ch1press;
+                        leakSheet.Cells[16 + step, 6 + productnum] = ch1leak;
                     }
                     else if (worker == 3)
                     {
-                        worksheet2.Cells[21 + step, 6 + productnum] = ch1press;
-                        worksheet3.Cells[21 + step, 6 + productnum] = ch1leak;
+                        pressSheet.Cells[21 + step, 6 + productnum] = ch1press;
+                        leakSheet.Cells[21 + step, 6 + productnum] = ch1leak;
                     }
                     // Channel 1 summarises into report rows 2 and 3, and channel 2 into rows 4 and
                     // 5. The row can finish in either order, because each writes only its own
@@ -266,18 +266,18 @@ namespace WELNOVIA
                         {
                             pressItem = pressItem.Substring(pressCommonAt + 6);
                         }
-                        worksheet.Cells[2, 1] = pressItem;
-                        worksheet.Cells[2, 2] = "1 " + grr.CH1PressTestItem;
+                        reportSheet.Cells[2, 1] = pressItem;
+                        reportSheet.Cells[2, 2] = "1 " + grr.CH1PressTestItem;
                         string leakItem = grr.CH1LeakTestItem;
                         int leakCommonAt = leakItem.IndexOf("COMMON");
                         if (leakCommonAt > 0)
                         {
                             leakItem = leakItem.Substring(leakCommonAt + 6);
                         }
-                        worksheet.Cells[3, 1] = leakItem;
-                        worksheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
-                        worksheet.Cells[2, 3] = worksheet2.Cells[67, 13].Text;
-                        worksheet.Cells[3, 3] = worksheet3.Cells[67, 13].Text;
+                        reportSheet.Cells[3, 1] = leakItem;
+                        reportSheet.Cells[3, 2] = "2 " + grr.CH1LeakTestItem;
+                        reportSheet.Cells[2, 3] = pressSheet.Cells[67, 13].Text;
+                        reportSheet.Cells[3, 3] = leakSheet.Cells[67, 13].Text;
                         Form1.f1.CH1MESStatus.Text = "";
                     }
                 }
@@ -322,18 +322,18 @@ namespace WELNOVIA
                         {
                             pressItem = pressItem.Substring(pressCommonAt + 6);
                         }
-                        worksheet.Cells[4, 1] = pressItem;
-                        worksheet.Cells[4, 2] = "3 " + grr.CH2PressTestItem;
+                        reportSheet.Cells[4, 1] = pressItem;
+                        reportSheet.Cells[4, 2] = "3 " + grr.CH2PressTestItem;
                         string leakItem = grr.CH2LeakTestItem;
                         int leakCommonAt = leakItem.IndexOf("COMMON");
                         if (leakCommonAt > 0)
                         {
                             leakItem = leakItem.Substring(leakCommonAt + 6);
                         }
-                        worksheet.Cells[5, 1] = leakItem;
-                        worksheet.Cells[5, 2] = "4 " + grr.CH2LeakTestItem;
-                        worksheet.Cells[4, 3] = ch2PressSheet.Cells[67, 13].Text;
-                        worksheet.Cells[5, 3] = ch2LeakSheet.Cells[67, 13].Text;
+                        reportSheet.Cells[5, 1] = leakItem;
+                        reportSheet.Cells[5, 2] = "4 " + grr.CH2LeakTestItem;
+                        reportSheet.Cells[4, 3] = ch2PressSheet.Cells[67, 13].Text;
+                        reportSheet.Cells[5, 3] = ch2LeakSheet.Cells[67, 13].Text;
                         Form1.f1.CH2MESStatus.Text = "";
                     }
                 }
@@ -341,9 +341,9 @@ namespace WELNOVIA
             // The workbook is saved on every call, so each reading is on disk before the next one
             // arrives.
             workbook.Save();
-            worksheet = null;
-            worksheet2 = null;
-            worksheet3 = null;
+            reportSheet = null;
+            pressSheet = null;
+            leakSheet = null;
             ch2PressSheet = null;
             ch2LeakSheet = null;
             workbook.Close(Type.Missing, Type.Missing, Type.Missing);
