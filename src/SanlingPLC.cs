@@ -54,10 +54,9 @@ namespace WELNOVIA
         
         public async void ReadSignal()
         {
-            OperateResult<bool>  R_X = melsecFx.ReadBool("M888");
             // PLCIsRun only records whether reading M888 succeeded, not the bit's value, so it
             // works as a link-health probe.
-            PLCIsRun = R_X.IsSuccess;
+            PLCIsRun = melsecFx.ReadBool("M888").IsSuccess;
             // M1 is read whether or not the link answered. When that read fails, Wulian keeps its
             // last value.
             OperateResult<bool> R_M1 = melsecFx.ReadBool("M1");
@@ -79,9 +78,8 @@ namespace WELNOVIA
         }
         public void ReadSignal2()
         {
-            OperateResult<bool> R_X = melsecFx.ReadBool("X6");
             // Here X6 serves only as the link probe. It is read again below as a cylinder sensor.
-            PLCIsRun = R_X.IsSuccess;
+            PLCIsRun = melsecFx.ReadBool("X6").IsSuccess;
             if (PLCIsRun)
             {
                 // D500 is the same register that 正转 and 反转 write, so CH1扫码 shows the last
