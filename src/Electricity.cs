@@ -146,8 +146,8 @@ namespace WELNOVIA
                     // items must match what the instrument expects.
                     int punit = PUnit.SelectedIndex;
                     int lunit = LUnit.SelectedIndex;
-                    string punit1 = Convert.ToInt32(punit).ToString("x4");
-                    string lunit1 = Convert.ToInt32(lunit).ToString("x4");
+                    string punit1 = punit.ToString("x4");
+                    string lunit1 = lunit.ToString("x4");
 
                     // The header's 0x17 (23 words) and 0x2E (46 bytes) count the payload appended
                     // below: 7 time words, 7 floats of 2 words each, and 2 unit words. Adding,
