@@ -1264,7 +1264,7 @@ namespace WELNOVIA
             #endregion
         }
         /// <summary>
-        /// Reset, 复位false and start all share the reset thread field. Only the last started thread
+        /// Reset, 复位False and start all share the reset thread field. Only the last started thread
         /// is referenced.
         /// </summary>
         public void WriteMachineReset()
@@ -1273,10 +1273,10 @@ namespace WELNOVIA
             melsecFx.Write("M3011", true);
         }
         
-        public void 复位false()
+        public void 复位False()
         {
             #region 机台复位
-            reset = new System.Threading.Thread(复位False);
+            reset = new System.Threading.Thread(Write复位False);
             reset.IsBackground = true;
             reset.Start();
             #endregion
@@ -1285,7 +1285,7 @@ namespace WELNOVIA
         /// <summary>
         /// Clears M3011, the reset coil that WriteMachineReset sets.
         /// </summary>
-        public void 复位False()
+        public void Write复位False()
         {
             melsecFx.Write("M3011",false);
         }

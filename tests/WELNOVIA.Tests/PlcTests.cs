@@ -114,7 +114,7 @@ namespace WELNOVIA.Tests
                 Assert.True(p.TWO测试站上位机写入错误1);
 
                 p.MESng();
-                p.复位False();
+                p.Write复位False();
                 p.ReadSignal();
                 Assert.False(p.CH1上料ok);
                 Assert.True(p.CH1上料ng);
